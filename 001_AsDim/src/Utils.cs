@@ -224,12 +224,12 @@ namespace AsDim
                                 }
                                 else
                                 {
-                                    text = "/-";
+                                    text += "/-";
                                 }
                             }
                             else
                             {
-                                text = "/-";
+                                text += "/-";
                             }
                         }
                         else
@@ -346,7 +346,7 @@ namespace AsDim
                             }
                             else
                             {
-                                text = "/-";
+                                text += "/-";
                             }
                         }
                         else

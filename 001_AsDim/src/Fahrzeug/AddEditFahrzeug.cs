@@ -71,12 +71,13 @@ namespace AsDim.Fahrzeug
 
             fahrzeugRow = ds.Fahrzeug.FindByID_fahrzeug(intFahrzeugID);
 
-            // The interval is taken from the spacing of the two lightest weight classes, e.g. 100
-            // and 110 give 10; with fewer than two rows the control keeps its value.
+            // The interval is taken from the spacing of the second and third weight classes, e.g.
+            // 105 and 115 give 10 (the first gap is only half an interval and the last class closes
+            // the range); with fewer than four rows the control keeps its value.
             var lstGW = fahrzeugRow.GetFahrzeugGesamtgewichtRows().OrderBy(x => x.Gesamtgewicht).ToList();
-            if (lstGW.Count > 1)
+            if (lstGW.Count > 3)
             {
-                iiGesamtgewichtBereichAbstand.Value = lstGW[1].Gesamtgewicht - lstGW[0].Gesamtgewicht;
+                iiGesamtgewichtBereichAbstand.Value = lstGW[2].Gesamtgewicht - lstGW[1].Gesamtgewicht;
             }
 
             SetPicturepoxSizeMode();
