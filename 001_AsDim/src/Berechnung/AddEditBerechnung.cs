@@ -2,7 +2,7 @@ using AsDim.AsDimDataSetTableAdapters;
 using AsDim.AsphaltStructure;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Metro;
-using NorveRo_DLL;
+using NorveRo;
 using GMap.NET;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
