@@ -22,9 +22,6 @@ using AsDim.Fahrzeug;
 using Newtonsoft.Json;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using static AsDim.Berechnung.MetroCyclingStripDimDesign;
-using static ASDIM.RENBEDORCalculation.FSVLStDecl;
-using static ASDIM.RENBEDORCalculation.ErgebnisTable;
 using System.Security.Policy;
 
 namespace AsDim.Berechnung

@@ -1,4 +1,3 @@
-using AsDim.OBVAZOImporter;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Rendering;
 using DevComponents.DotNetBar.SuperGrid;
@@ -323,6 +322,7 @@ namespace AsDim.Berechnung
                 {
                     bool bFound = false;
                     long tempZoneID = -1;
+                    this.tempZoneSearchID = 0;
 
                     // The first polygon that contains the point decides the zone. The flag breaks
                     // out of both loops, so overlapping zones resolve by dictionary order.

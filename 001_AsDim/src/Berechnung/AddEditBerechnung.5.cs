@@ -5,7 +5,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using AsDim.SupportingClasses;
 
 namespace AsDim.Berechnung
 {

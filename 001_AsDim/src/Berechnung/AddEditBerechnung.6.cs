@@ -194,7 +194,7 @@ namespace AsDim.Berechnung
                 !DoubleOK(sr.EMod9) ||
                 !DoubleOK(sr.EMod10) ||
                 !DoubleOK(sr.EMod11) ||
-                !DoubleOK(sr.EMod2))
+                !DoubleOK(sr.EMod12))
             {
                 strEModErr = string.Format("Fehler bei Schicht {0} ({1}): Der E-Modul muss für jede Temperaturperiode größer als 0 N/mm² sein!\r\n", sr.Schichtnummer, sr.Bezeichnung);
             }

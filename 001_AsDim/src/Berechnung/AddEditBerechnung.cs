@@ -1,5 +1,4 @@
 using AsDim.AsDimDataSetTableAdapters;
-using AsDim.AsphaltStructure;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Metro;
 using NorveRo;
