@@ -68,14 +68,13 @@ namespace GMapEnhanced
 						{
 							if (r.IsVisible)
 							{
-								// An enhanced route with DrawMainRoute false skips this branch,
-								// but the next check still matches because it is also a GMapRoute,
-								// so its line is rendered anyway.
+								// An enhanced route with DrawMainRoute false skips both branches,
+								// so only its offset bars are drawn.
 								if ((r is GMapRouteEnhanced) && ((GMapRouteEnhanced)r).DrawMainRoute)
 								{
 									r.OnRender(g);
 								}
-								else if (r is GMapRoute)
+								else if (!(r is GMapRouteEnhanced))
 								{
 									r.OnRender(g);
 								}
@@ -96,7 +95,7 @@ namespace GMapEnhanced
 								{
 									r.OnRender(g);
 								}
-								else if (r is GMapRoute)
+								else if (!(r is GMapRouteEnhanced))
 								{
 									r.OnRender(g);
 								}

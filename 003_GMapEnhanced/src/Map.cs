@@ -1270,11 +1270,8 @@ namespace GMapEnhanced
                                                             // off the end area's hover.
                                                             if (isOverStart == true && part.ForceDrawEndResizeHandle == false)
                                                             {
-                                                                // Hovering the start area sets the property but not
-                                                                // the local flag. Line 1261 then sets the property
-                                                                // back to false unless another part or area is
-                                                                // hovered.
                                                                 this.IsMouseOverOffsetBarPart = true;
+                                                                isMouseOverAnyBarPart = true;
 
                                                                 if (part.IsMouseOverStartResizeHandle == false)
                                                                 {
