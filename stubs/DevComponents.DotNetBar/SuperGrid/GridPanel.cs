@@ -87,7 +87,7 @@ namespace DevComponents.DotNetBar.SuperGrid
             {
                 if (AutoGenerateColumns)
                     foreach (PropertyDescriptor pd in Properties)
-                        if (!typeof(IList).IsAssignableFrom(pd.PropertyType) && !Columns.Any(c => (c.DataPropertyName ?? c.Name) == pd.Name))
+                        if (!typeof(IBindingList).IsAssignableFrom(pd.PropertyType) && !Columns.Any(c => (c.DataPropertyName ?? c.Name) == pd.Name))
                             Columns.Add(new GridColumn { Name = pd.Name, DataPropertyName = pd.Name, HeaderText = pd.DisplayName });
                 foreach (var item in List) Rows.Add(new GridRow(this, item));
                 if (List is BindingSource bs && bs.Position >= 0 && bs.Position < Rows.Count && InitialSelection == RelativeSelection.Row)
