@@ -1170,7 +1170,7 @@ namespace GMapEnhanced
                     selectionStart = FromLocalToLatLng(e.X, e.Y);
                 }
             }
-            else if (AllowSelection && bAllowPDFSel)
+            else if (AllowSelection && bAllowPDFSel && e.Button == MouseButtons.Left)
             {
                 // bSelectionMode is true only during the first drag after a reset. Once released,
                 // later presses move, resize or restart.
