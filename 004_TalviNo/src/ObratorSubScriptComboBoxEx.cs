@@ -260,13 +260,12 @@ namespace TalviNo
             {
                 norm += chrs[i].ToString();
             }
-            return i;
+            return i - 1; // last normal character; the loop's increment lands on the marker
         }
 
         /// <summary>
         /// Starts just after an opening marker and collects up to the closing one. The returned
-        /// index is past the closing marker, so with the loop's own increment one character after
-        /// it is skipped.
+        /// index is that of the closing marker, so the loop's own increment moves past it.
         /// </summary>
         private int ProcessSubText(int i)
         {
@@ -274,7 +273,7 @@ namespace TalviNo
             {
                 sub += chrs[i].ToString();
             }
-            return i + 1; //add 1 to "move" past the ending # (value of ichar)
+            return i; // the closing marker; the loop's increment moves past it
         }
 
         private SizeF MeasureDSW(Graphics g, string text, System.Drawing.Font font)
