@@ -52,9 +52,8 @@ namespace DevComponents.DotNetBar
 
         protected override Control CreateView()
         {
-            var button = new Button { Text = Text, Image = Image, AutoSize = true, Margin = new Padding(2), FlatStyle = FlatStyle.Flat,
+            var button = new Button { Text = Text, Image = Image, AutoSize = true, Margin = new Padding(2),
                 TextImageRelation = ImagePosition == eImagePosition.Top ? TextImageRelation.ImageAboveText : TextImageRelation.ImageBeforeText };
-            button.FlatAppearance.BorderSize = 0;
             button.Click += (s, e) => OnClick(e);
             return button;
         }

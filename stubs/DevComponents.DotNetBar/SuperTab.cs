@@ -44,13 +44,13 @@ namespace DevComponents.DotNetBar
         public SuperTabControlPanel SelectedPanel
         {
             get { return base.SelectedTab as SuperTabControlPanel; }
-            set { base.SelectedTab = value; }
+            set { base.SelectedTab = value; RaiseIfChanged(); }
         }
 
         public new SuperTabItem SelectedTab
         {
             get { return ItemOf(base.SelectedTab); }
-            set { base.SelectedTab = value?.AttachedControl; }
+            set { base.SelectedTab = value?.AttachedControl; RaiseIfChanged(); }
         }
 
         SuperTabItem ItemOf(TabPage page) =>
@@ -65,6 +65,12 @@ namespace DevComponents.DotNetBar
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
+            RaiseIfChanged();
+        }
+
+        /// <summary>Also called after a change in code, which the TabControl does not report before it is shown.</summary>
+        void RaiseIfChanged()
+        {
             var old = shown;
             shown = base.SelectedTab;
             if (old != shown) SelectedTabChanged?.Invoke(this, new SuperTabStripSelectedTabChangedEventArgs(ItemOf(old), ItemOf(shown)));

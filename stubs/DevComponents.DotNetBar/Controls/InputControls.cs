@@ -10,7 +10,9 @@ namespace DevComponents.DotNetBar.Controls
     /// <summary>A text box with an optional button inside its right edge (ButtonCustom) that raises ButtonCustomClick.</summary>
     public class TextBoxX : TextBox
     {
-        readonly Button custom = new Button { Dock = DockStyle.Right, Visible = false, Cursor = Cursors.Default, TabStop = false };
+        // A label drawn as a button: Mono paints no Button inside a TextBox.
+        readonly Label custom = new Label { Dock = DockStyle.Right, Visible = false, Cursor = Cursors.Default, TextAlign = ContentAlignment.MiddleCenter,
+            BackColor = SystemColors.Control, BorderStyle = BorderStyle.FixedSingle };
 
         public TextBoxX()
         {
