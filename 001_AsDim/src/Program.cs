@@ -29,6 +29,7 @@ namespace AsDim
                     // Set before MainForm exists so PDF reports name the licence holder; with an
                     // invalid licence Main returns without opening any window.
                     Utils.PDFLizenznehmer = LizenzStart.CurrentAppLizenzDetail.AppKunde;
+                    Utils.CurrentVersionMode = (AsDimVersionMode)LizenzStart.CurrentAppLizenzDetail.intLizenzart;
                 }
             }
             if (LizenzGueltig) { Application.Run(new MainForm()); }

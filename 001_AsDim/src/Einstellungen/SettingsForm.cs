@@ -37,6 +37,37 @@ namespace AsDim.Einstellungen
             SetupFahrzeugSuperGrid();
         }
 
+        private void SetupFahrzeugSuperGrid()
+        {
+            sgFahrzeug.DataBindingStart += sgFahrzeug_DataBindingStart;
+            sgFahrzeug.DataBindingStart += sgFahrzeug_SetupChildPanel;
+            sgFahrzeug.GetRowStyle += sgFahrzeug_GetRowStyle;
+            sgFahrzeug.GetCellStyle += sgFahrzeug_GetCellStyle;
+            sgFahrzeug.PreRenderCell += sgFahrzeug_PreRenderCell;
+            sgFahrzeug.KeyUp += sgFahrzeug_KeyUp;
+            sgFahrzeug.BeforeExpand += sgFahrzeug_BeforeExpand;
+        }
+
+        /// <summary>
+        /// The axle and weight class panels under a vehicle show only their value columns; several
+        /// weight classes can be selected for copying.
+        /// </summary>
+        private void sgFahrzeug_SetupChildPanel(object sender, GridDataBindingStartEventArgs e)
+        {
+            string[] columns;
+            if (e.TableName == ds.FahrzeugAchse.TableName)
+                columns = new[] { "Nummer", "Achse", "a", "a", "b", "b", "Achspos_min", "Achspos. min.", "Achspos_max", "Achspos. max." };
+            else if (e.TableName == ds.FahrzeugGesamtgewicht.TableName)
+                columns = new[] { "Gesamtgewicht", "Gesamtgewicht [kN]", "q", "q", "Last1", "Last Achse 1", "Last2", "Last Achse 2",
+                    "Last3", "Last Achse 3", "Last4", "Last Achse 4", "Last5", "Last Achse 5" };
+            else
+                return;
+            e.GridPanel.AutoGenerateColumns = false;
+            e.GridPanel.MultiSelect = true;
+            for (int i = 0; i < columns.Length; i += 2)
+                e.GridPanel.Columns.Add(new GridColumn() { Name = columns[i], DataPropertyName = columns[i], HeaderText = columns[i + 1] });
+        }
+
         private void sgFahrzeug_DataBindingStart(object sender, GridDataBindingStartEventArgs e)
         {
             // Keeps the BerechnungFahrzeug relation from appearing as a nested panel under a

@@ -31,6 +31,19 @@ namespace AsDim.Temperatur
             this.SetupSuperGrid();
         }
 
+        /// <summary>
+        /// The twelve period columns get the period number as header, under one group header.
+        /// </summary>
+        private void SetupSuperGrid()
+        {
+            for (int i = 0; i < lstTempColumns.Count; i++)
+            {
+                lstTempColumns[i].HeaderText = (i + 1).ToString();
+                lstTempColumns[i].HeaderStyles.Default.Alignment = DevComponents.DotNetBar.SuperGrid.Style.Alignment.MiddleCenter;
+            }
+            sg.PrimaryGrid.ColumnHeader.GroupHeaders.Add(GetNewHeader(1, lstTempColumns.Count, "Temperaturperiode"));
+        }
+
         private ColumnGroupHeader GetNewHeader(int start, int end, string text)
         {
             ColumnGroupHeader newH = new ColumnGroupHeader();
