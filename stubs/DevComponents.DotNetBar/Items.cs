@@ -64,7 +64,7 @@ namespace DevComponents.DotNetBar
         public StringAlignment TextAlignment { get; set; }
         public int PaddingBottom { get; set; }
 
-        protected override Control CreateView() => new Label { Text = Text, AutoSize = true, Padding = new Padding(0, 0, 0, PaddingBottom),
+        protected override Control CreateView() => new Label { Text = Text, AutoSize = true, Margin = new Padding(0), Padding = new Padding(0, 0, 0, PaddingBottom),
             TextAlign = TextAlignment == StringAlignment.Center ? ContentAlignment.MiddleCenter : ContentAlignment.MiddleLeft };
     }
 
@@ -79,7 +79,7 @@ namespace DevComponents.DotNetBar
 
         protected override Control CreateView()
         {
-            var flow = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Margin = new Padding(BeginGroup ? 8 : 2, 2, 2, 2),
+            var flow = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Margin = new Padding(BeginGroup ? 8 : 0, 0, 0, 0),
                 FlowDirection = LayoutOrientation == eOrientation.Vertical ? FlowDirection.TopDown : FlowDirection.LeftToRight };
             foreach (var item in SubItems) if (item.View != null) flow.Controls.Add(item.View);
             return flow;

@@ -3,6 +3,7 @@
 // labels and hosted controls with the bar's title below.
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
@@ -75,8 +76,25 @@ namespace DevComponents.DotNetBar
         public RibbonPanel Panel { get { return panel; } set { panel = value; if (panel != null) panel.Visible = isChecked; } }
     }
 
+    /// <summary>Keeps its bars at their places, moving one right where the bar before it has grown into it.</summary>
     public class RibbonPanel : Panel
     {
+        bool arranging;
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            if (arranging) return;
+            arranging = true;
+            int right = 0;
+            foreach (var bar in Controls.OfType<RibbonBar>().OrderBy(c => c.Left).ToList())
+            {
+                bar.Left = Math.Max(bar.Left, right);
+                right = bar.Right + 2;
+            }
+            arranging = false;
+        }
+
         public eDotNetBarStyle ColorSchemeStyle { get; set; }
         public ElementStyle Style { get; } = new ElementStyle();
         public ElementStyle StyleMouseDown { get; } = new ElementStyle();
@@ -113,6 +131,7 @@ namespace DevComponents.DotNetBar
         protected override void OnCreateControl()
         {
             foreach (var item in Items) if (item.View != null) flow.Controls.Add(item.View);
+            Width = Math.Max(Width, flow.GetPreferredSize(Size.Empty).Width + Padding.Horizontal);
             base.OnCreateControl();
         }
     }
