@@ -186,7 +186,6 @@ namespace DevComponents.Editors
         public int Value { get { return (int)(Current ?? 0); } set { SetCurrent(value); } }
         public int MinValue { get { return (int)Min; } set { Min = value; } }
         public int MaxValue { get { return (int)Max; } set { Max = value; } }
-        public int Increment { get { return (int)Step; } set { Step = value; } }
 
         protected override object Box(double value) => (int)value;
         protected override double Normalize(double value) => Math.Round(value);
