@@ -94,7 +94,6 @@ namespace DevComponents.DotNetBar.SuperGrid
         readonly Dictionary<GridColumn, GridCell> cells = new Dictionary<GridColumn, GridCell>();
         internal GridCellCollection(GridRow row) { this.row = row; }
 
-        public int Count => row.GridPanel.Columns.Count;
         public GridCell this[int index] => this[row.GridPanel.Columns[index]];
         public GridCell this[string name] => this[row.GridPanel.Columns[name]];
 
