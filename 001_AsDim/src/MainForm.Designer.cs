@@ -53,7 +53,6 @@ namespace AsDim
             // 
             this.berechnungBindingSource.DataMember = "Berechnung";
             this.berechnungBindingSource.DataSource = this.ds;
-            this.berechnungBindingSource.Sort = "ID_berechnung";
             // 
             // adapters
             // 

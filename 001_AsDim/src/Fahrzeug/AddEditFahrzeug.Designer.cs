@@ -390,7 +390,6 @@ namespace AsDim.Fahrzeug
             // 
             this.fahrzeugAchseBindingSource.DataMember = "FK_FahrzeugAchse_Fahrzeug";
             this.fahrzeugAchseBindingSource.DataSource = this.fahrzeugBindingSource;
-            this.fahrzeugAchseBindingSource.Sort = "Nummer";
             // 
             // fahrzeugAchseDataGridViewX
             // 
@@ -531,7 +530,6 @@ namespace AsDim.Fahrzeug
             // 
             this.fahrzeugGesamtgewichtBindingSource.DataMember = "FK_FahrzeugGesamtgewicht_Fahrzeug";
             this.fahrzeugGesamtgewichtBindingSource.DataSource = this.fahrzeugBindingSource;
-            this.fahrzeugGesamtgewichtBindingSource.Sort = "Gesamtgewicht";
             // 
             // dgvGW
             // 

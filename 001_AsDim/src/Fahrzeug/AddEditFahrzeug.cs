@@ -21,6 +21,12 @@ namespace AsDim.Fahrzeug
             intFahrzeugID = id;
             ds = _ds;
             fahrzeugBindingSource.DataSource = ds;
+            // Mono drops the relation of a BindingSource bound to another one while both are initialised
+            // (and refuses a sort until it has it), so relation and sort are set once the vehicles are bound.
+            fahrzeugAchseBindingSource.DataMember = "FK_FahrzeugAchse_Fahrzeug";
+            fahrzeugAchseBindingSource.Sort = "Nummer";
+            fahrzeugGesamtgewichtBindingSource.DataMember = "FK_FahrzeugGesamtgewicht_Fahrzeug";
+            fahrzeugGesamtgewichtBindingSource.Sort = "Gesamtgewicht";
             bezeichnungTextBoxX.Enter += ResetErrorOnFocus_Enter;
             iiGesamtgewichtBereichAbstand.Enter += ResetErrorOnFocus_Enter;
             g1DoubleInput.Enter += ResetErrorOnFocus_Enter;

@@ -33,6 +33,8 @@ namespace AsDim.Fahrzeug
             // one replaced it at construction, so it must be rebound here.
             this.berechnungFahrzeugBindingSource.DataSource = this.ds;
 
+            // Mono drops this relation while the designer initialises the binding sources.
+            this.berechnungFahrzeugAchseBindingSource.DataMember = "BerechnungFahrzeug_BerechnungFahrzeugAchse";
             // Achsendaten nach Achsnummer sortieren
             this.berechnungFahrzeugAchseBindingSource.Sort = "Nummer_achse";
 

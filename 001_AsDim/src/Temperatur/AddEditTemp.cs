@@ -58,6 +58,8 @@ namespace AsDim.Temperatur
         {
             this.tempzoneTableAdapter.Fill(this.ds.Tempzone);
             this.tempprofilTableAdapter.Fill(this.ds.Tempprofil);
+            // Mono drops this relation while the designer initialises the binding sources.
+            this.tempprofilBindingSource.DataMember = "FK_Tempprofil_0_0";
         }
 
         protected override void SaveData()
