@@ -19,8 +19,6 @@ using System.Linq;
 using System.Net.Http;
 using System.Windows.Forms;
 using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
 using PdfSharp.Drawing;
 using Color = System.Drawing.Color;
 using Font = System.Drawing.Font;

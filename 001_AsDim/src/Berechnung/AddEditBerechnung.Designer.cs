@@ -287,12 +287,13 @@ namespace AsDim.Berechnung
             this.berechnungBindingSource.DataSource = this.ds;
             this.berechnungSchichtBindingSource.DataMember = "FK_BerechnungSchicht_Berechnung";
             this.berechnungSchichtBindingSource.DataSource = this.berechnungBindingSource;
-            this.berechnungSchichtBindingSource.Sort = "Schichtnummer";
             this.berechnungTemperaturBindingSource.DataMember = "FK_BerechnungTemperatur_Berechnung";
             this.berechnungTemperaturBindingSource.DataSource = this.berechnungBindingSource;
-            this.berechnungTemperaturBindingSource.Sort = "Periode";
             this.berechnungFahrzeugBindingSource.DataMember = "FK_BerechnungFahrzeug_Berechnung";
             this.berechnungFahrzeugBindingSource.DataSource = this.berechnungBindingSource;
+            // Mono raises no CurrentChanged when a row enters the empty calculation list, so the
+            // binding sources over its relations would keep an empty list: reset them then.
+            this.berechnungBindingSource.ListChanged += (s, e) => { if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemAdded) this.berechnungBindingSource.ResetBindings(false); };
             this.bemessungsstufeVerkehrBindingSource.DataMember = "BemessungsstufeVerkehr";
             this.bemessungsstufeVerkehrBindingSource.DataSource = this.ds;
             this.tempzoneBindingSource.DataMember = "Tempzone";
@@ -360,7 +361,11 @@ namespace AsDim.Berechnung
             // 
             // Verkehr
             // 
-            Put(this.tabPnlVerkehr, this.tlpVerkehrLeft, 6, 6, 520, 670, AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left);
+            this.tlpVerkehrRight.Dock = DockStyle.Fill;
+            this.tlpVerkehrLeft.Dock = DockStyle.Left;
+            this.tlpVerkehrLeft.Width = 520;
+            this.tabPnlVerkehr.Controls.Add(this.tlpVerkehrRight);
+            this.tabPnlVerkehr.Controls.Add(this.tlpVerkehrLeft);
             Grid(this.tlpVerkehrLeft, new float[] { -100 }, new float[] { 28, 284, 160, -100 });
             Cell(this.tlpVerkehrLeft, this.pnlVerkehrHeaderTop, 0, 0).Text = "Verkehr";
             Cell(this.tlpVerkehrLeft, this.pnlVerkehrSettingsTop, 0, 1);
@@ -397,11 +402,10 @@ namespace AsDim.Berechnung
             this.diAnteilFahrzeuggruppe3Achser.ValueChanged += new System.EventHandler(this.diAnteilFahrzeuggruppe_ValueChanged);
             this.diAnteilFahrzeuggruppe4PlusAchser.ValueChanged += new System.EventHandler(this.diAnteilFahrzeuggruppe_ValueChanged);
 
-            Put(this.tabPnlVerkehr, this.tlpVerkehrRight, 532, 6, 650, 670, AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
             Grid(this.tlpVerkehrRight, new float[] { -100 }, new float[] { 28, -100, 32 });
             Cell(this.tlpVerkehrRight, this.pnlVerkehrFahrzeuge, 0, 0).Text = "Fahrzeuge";
             Cell(this.tlpVerkehrRight, Grd(this.dgvFahrzeug, this.berechnungFahrzeugBindingSource,
-                Col(this.colFahrzeuggruppe, "colFahrzeuggruppe", "Gruppe", "FID_fahrzeug", 80),
+                Col(this.colFahrzeuggruppe, "colFahrzeuggruppe", "Gruppe", "FID_fahrzeug", 90),
                 Col(this.colIcon, "colIcon", "", "Icon", 60),
                 Col(this.colFahrzeugklasse, "colFahrzeugklasse", "Fahrzeugklasse", "Bezeichnung", 200),
                 Col(this.colHaeufigkeitgruppe, "colHaeufigkeitgruppe", "Häufigkeit [%]", "Haeufigkeit_gruppe", 100),
@@ -421,7 +425,6 @@ namespace AsDim.Berechnung
             // 
             // Klima
             // 
-            Put(this.tabPnlKlima, this.flpKlimaModus, 6, 6, 1170, 32, AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
             this.comboKlimaModus.Size = new Size(220, 23);
             this.tbKlimaSearch.Size = new Size(260, 23);
             this.tbKlimaSearch.ButtonCustom.Visible = true;
@@ -429,7 +432,7 @@ namespace AsDim.Berechnung
             this.comboKlimaBundesland.Size = new Size(180, 23);
             this.comboKlimaOrt.Size = new Size(220, 23);
             this.comboKlimaZoneDirekt.Size = new Size(220, 23);
-            this.sliderAlpha.Size = new Size(160, 23);
+            this.sliderAlpha.Size = new Size(160, 28);
             this.sliderAlpha.Minimum = 0;
             this.sliderAlpha.Maximum = 255;
             this.sliderAlpha.Value = 128;
@@ -438,9 +441,12 @@ namespace AsDim.Berechnung
             this.btnKlimaCenterMap.Click += new System.EventHandler(this.btnKlimaCenterMap_Click);
             this.flpKlimaModus.Controls.AddRange(new Control[] { this.comboKlimaModus, this.tbKlimaSearch, this.comboKlimaBundesland, this.comboKlimaOrt,
                 this.comboKlimaZoneDirekt, this.sliderAlpha, this.btnKlimaCenterMap });
-            Put(this.tabPnlKlima, this.lblKlimaTempZoneHeader, 6, 42, 600, 23);
+            this.flpKlimaModus.Dock = DockStyle.Top;
+            this.flpKlimaModus.Height = 32;
+            this.lblKlimaTempZoneHeader.Dock = DockStyle.Top;
+            this.tlpKlimaMain.Dock = DockStyle.Fill;
+            this.tabPnlKlima.Controls.AddRange(new Control[] { this.tlpKlimaMain, this.lblKlimaTempZoneHeader, this.flpKlimaModus });
 
-            Put(this.tabPnlKlima, this.tlpKlimaMain, 6, 68, 1170, 608, AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
             this.tlpKlimaMain.ColumnCount = 1;
             this.tlpKlimaMain.RowCount = 2;
             this.tlpKlimaMain.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
@@ -479,7 +485,7 @@ namespace AsDim.Berechnung
             Cell(this.tlpStrukturOuter, this.pnlStrukturEModOverviewHeader, 0, 1).Text = "E-Moduln der Schichten je Temperaturperiode";
             Cell(this.tlpStrukturOuter, Grd(this.dgvStrukturEModOverview, null), 0, 2).ReadOnly = true;
 
-            Grid(this.tlpStrukturMain, new float[] { 400, 240, -100 }, new float[] { 28, -100 });
+            Grid(this.tlpStrukturMain, new float[] { 400, 260, -100 }, new float[] { 28, -100 });
             Cell(this.tlpStrukturMain, this.pnlStrukturSchichtheader, 0, 0, 0, 2).Text = "Schichtaufbau";
             Cell(this.tlpStrukturMain, this.pnlStrukturSchichtDetailHeader, 2, 0);
             Cell(this.tlpStrukturMain, this.pnlStrukturDGVSchicht, 0, 1);
@@ -490,58 +496,58 @@ namespace AsDim.Berechnung
                 Col(this.bezeichnungDataGridViewTextBoxColumn, "bezeichnungDataGridViewTextBoxColumn", "Schicht", "Bezeichnung", 180),
                 Col(this.colStrukturNu, "colStrukturNu", "ν", "nu", 50),
                 Col(this.colSchichthoehe, "colSchichthoehe", "Dicke [cm]", "Schichthoehe", 70),
-                Col(this.colSpringcompliance, "colSpringcompliance", "Spring compliance", "Springcompliance", 90)), 0, 0, 394, 180, AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
+                Col(this.colSpringcompliance, "colSpringcompliance", "Spring compliance", "Springcompliance", 90)), 0, 0, 394, 180).Dock = DockStyle.Top;
             this.bezeichnungDataGridViewTextBoxColumn.ReadOnly = true;
             this.dgvSchicht.KeyDown += new KeyEventHandler(this.dgv_KeyDown);
             Put(this.pnlStrukturDGVSchicht, this.cbZementstabilisierteTragschicht, 4, 186, 300, 23).Text = "Zementstabilisierte Tragschicht";
 
             // Layers 1-3 show the design stage, layer 4 the U class or the cement modulus, layer 5
             // the U class: one of these pairs at a time, in the same place.
-            Put(this.pnlStrukturSchichtDetails, this.lblStrukturBemessungsstufe, 6, 6, 200, 23).Text = "Bemessungsstufe:";
-            Put(this.pnlStrukturSchichtDetails, this.comboStrukturBemessungsstufe, 210, 6, 300, 23);
-            Put(this.pnlStrukturSchichtDetails, this.lblStrukturUKlasse1, 6, 6, 200, 23).Text = "U-Klasse:";
-            Put(this.pnlStrukturSchichtDetails, this.comboStrukturUKlasse1, 210, 6, 120, 23);
-            Put(this.pnlStrukturSchichtDetails, this.lblStrukturUKlasse2, 6, 6, 200, 23).Text = "U-Klasse:";
-            Put(this.pnlStrukturSchichtDetails, this.comboStrukturUKlasse2, 210, 6, 120, 23);
-            Put(this.pnlStrukturSchichtDetails, this.lblStrukturZementstabilE, 6, 6, 200, 23).Text = "E-Modul [N/mm²]:";
-            Put(this.pnlStrukturSchichtDetails, this.diStrukturZementstabilE, 210, 6, 120, 23);
+            Put(this.pnlStrukturSchichtDetails, this.lblStrukturBemessungsstufe, 6, 6, 190, 23).Text = "Bemessungsstufe:";
+            Put(this.pnlStrukturSchichtDetails, this.comboStrukturBemessungsstufe, 200, 6, 260, 23);
+            Put(this.pnlStrukturSchichtDetails, this.lblStrukturUKlasse1, 6, 6, 190, 23).Text = "U-Klasse:";
+            Put(this.pnlStrukturSchichtDetails, this.comboStrukturUKlasse1, 200, 6, 120, 23);
+            Put(this.pnlStrukturSchichtDetails, this.lblStrukturUKlasse2, 6, 6, 190, 23).Text = "U-Klasse:";
+            Put(this.pnlStrukturSchichtDetails, this.comboStrukturUKlasse2, 200, 6, 120, 23);
+            Put(this.pnlStrukturSchichtDetails, this.lblStrukturZementstabilE, 6, 6, 190, 23).Text = "E-Modul [N/mm²]:";
+            Put(this.pnlStrukturSchichtDetails, this.diStrukturZementstabilE, 200, 6, 120, 23);
             foreach (Control c in new Control[] { this.lblStrukturUKlasse1, this.comboStrukturUKlasse1, this.lblStrukturUKlasse2, this.comboStrukturUKlasse2,
                 this.lblStrukturZementstabilE, this.diStrukturZementstabilE, this.lblStrukturEpsilon6, this.diStrukturEpsilon6, this.pnlStrukturEStarInput, this.tlpStrukturEStarInput })
                 c.Visible = false;
-            Put(this.pnlStrukturSchichtDetails, this.lblStrukturEpsilon6, 6, 34, 200, 23).Text = "ε6 [µm/m]:";
-            Put(this.pnlStrukturSchichtDetails, this.diStrukturEpsilon6, 210, 34, 120, 23);
-            Put(this.pnlStrukturSchichtDetails, this.pnlStrukturEinstellungen, 6, 62, 510, 24).Text = "Bindemittel und Asphaltmischgut";
+            Put(this.pnlStrukturSchichtDetails, this.lblStrukturEpsilon6, 6, 34, 190, 23).Text = "ε6 [µm/m]:";
+            Put(this.pnlStrukturSchichtDetails, this.diStrukturEpsilon6, 200, 34, 120, 23);
+            Put(this.pnlStrukturSchichtDetails, this.pnlStrukturEinstellungen, 6, 62, 466, 24).Text = "Bindemittel und Asphaltmischgut";
 
             // Stage 1-3 inputs; stage 4 shows the direct E* input in the same place instead.
-            Put(this.pnlStrukturSchichtDetails, this.tlpStruktur, 6, 90, 510, 330).AutoSize = true;
-            Grid(this.tlpStruktur, new float[] { 206, 306 }, new float[] { 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0 });
-            Cell(this.tlpStruktur, this.lblStrukturBitumenart, 0, 0, 200).Text = "Bitumenart:";
-            Cell(this.tlpStruktur, this.comboStrukturBitumenart, 1, 0, 300);
-            Cell(this.tlpStruktur, this.lblStrukturBitumensorte, 0, 1, 200).Text = "Bitumensorte:";
-            Cell(this.tlpStruktur, this.comboStrukturBitumenSorte, 1, 1, 300);
-            Cell(this.tlpStruktur, this.lblStrukturVertrauensniveau, 0, 2, 200).Text = "Vertrauensniveau:";
+            Put(this.pnlStrukturSchichtDetails, this.tlpStruktur, 6, 90, 466, 330).AutoSize = true;
+            Grid(this.tlpStruktur, new float[] { 196, 266 }, new float[] { 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0 });
+            Cell(this.tlpStruktur, this.lblStrukturBitumenart, 0, 0, 190).Text = "Bitumenart:";
+            Cell(this.tlpStruktur, this.comboStrukturBitumenart, 1, 0, 260);
+            Cell(this.tlpStruktur, this.lblStrukturBitumensorte, 0, 1, 190).Text = "Bitumensorte:";
+            Cell(this.tlpStruktur, this.comboStrukturBitumenSorte, 1, 1, 260);
+            Cell(this.tlpStruktur, this.lblStrukturVertrauensniveau, 0, 2, 190).Text = "Vertrauensniveau:";
             Cell(this.tlpStruktur, this.comboStrukturVertrauensniveau, 1, 2, 120);
-            Cell(this.tlpStruktur, this.lblStrukturSMin, 0, 3, 200).Text = "S_min [N/mm²]:";
+            Cell(this.tlpStruktur, this.lblStrukturSMin, 0, 3, 190).Text = "S_min [N/mm²]:";
             Cell(this.tlpStruktur, this.diStrukturSMin, 1, 3, 120);
-            Cell(this.tlpStruktur, this.pnlStrukturHMAHeader, 0, 4, 506, 2);
+            Cell(this.tlpStruktur, this.pnlStrukturHMAHeader, 0, 4, 456, 2);
             Put(this.pnlStrukturHMAHeader, this.lblStrukturHMAHeader, 2, 0, 400, 23).Text = "Asphaltmischgut";
-            Cell(this.tlpStruktur, new LabelX() { Text = "Eingabe:" }, 0, 5, 200);
-            Cell(this.tlpStruktur, this.modus_HMAComboBoxEx, 1, 5, 300);
-            Cell(this.tlpStruktur, this.lblStrukturBitumenHeader1, 0, 6, 200).Text = "Bindemittelgehalt [M.-%]:";
+            Cell(this.tlpStruktur, new LabelX() { Text = "Eingabe:" }, 0, 5, 190);
+            Cell(this.tlpStruktur, this.modus_HMAComboBoxEx, 1, 5, 260);
+            Cell(this.tlpStruktur, this.lblStrukturBitumenHeader1, 0, 6, 190).Text = "Bindemittelgehalt [M.-%]:";
             Cell(this.tlpStruktur, this.bindemittelgehaltDoubleInput, 1, 6, 120);
-            Cell(this.tlpStruktur, this.lblStrukturBitumenHeader2, 0, 7, 200).Text = "Raumdichte Probekörper [g/cm³]:";
+            Cell(this.tlpStruktur, this.lblStrukturBitumenHeader2, 0, 7, 190).Text = "Raumdichte Probekörper [g/cm³]:";
             Cell(this.tlpStruktur, this.raumdichte_PKDoubleInput, 1, 7, 120);
-            Cell(this.tlpStruktur, this.lblStrukturBitumenHeader3, 0, 8, 200).Text = "Rohdichte Bindemittel [g/cm³]:";
+            Cell(this.tlpStruktur, this.lblStrukturBitumenHeader3, 0, 8, 190).Text = "Rohdichte Bindemittel [g/cm³]:";
             Cell(this.tlpStruktur, this.rohdichte_bindemittelDoubleInput, 1, 8, 120);
-            Cell(this.tlpStruktur, this.lblStrukturBitumenHeader4, 0, 9, 200).Text = "Hohlraumgehalt [Vol.-%]:";
+            Cell(this.tlpStruktur, this.lblStrukturBitumenHeader4, 0, 9, 190).Text = "Hohlraumgehalt [Vol.-%]:";
             Cell(this.tlpStruktur, this.hohlraumgehaltDoubleInput, 1, 9, 120);
-            Cell(this.tlpStruktur, this.lblStrukturBitumenHeader5, 0, 10, 200).Text = "VMA [Vol.-%]:";
+            Cell(this.tlpStruktur, this.lblStrukturBitumenHeader5, 0, 10, 190).Text = "VMA [Vol.-%]:";
             Cell(this.tlpStruktur, this.vMADoubleInput, 1, 10, 120);
-            Cell(this.tlpStruktur, this.lblStrukturBitumenHeader6, 0, 11, 200).Text = "VFB [%]:";
+            Cell(this.tlpStruktur, this.lblStrukturBitumenHeader6, 0, 11, 190).Text = "VFB [%]:";
             Cell(this.tlpStruktur, this.vFBDoubleInput, 1, 11, 120);
 
-            Put(this.pnlStrukturSchichtDetails, this.pnlStrukturEStarInput, 6, 90, 510, 24).Text = "Direkte Eingabe der E-Moduln";
-            Put(this.pnlStrukturSchichtDetails, this.tlpStrukturEStarInput, 6, 118, 510, 340).AutoSize = true;
+            Put(this.pnlStrukturSchichtDetails, this.pnlStrukturEStarInput, 6, 90, 466, 24).Text = "Direkte Eingabe der E-Moduln";
+            Put(this.pnlStrukturSchichtDetails, this.tlpStrukturEStarInput, 6, 118, 466, 340).AutoSize = true;
             Grid(this.tlpStrukturEStarInput, new float[] { 100, 150, 200 }, new float[] { 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0 });
             Cell(this.tlpStrukturEStarInput, this.labelX4, 0, 0, 94).Text = "Periode";
             Cell(this.tlpStrukturEStarInput, this.labelX25, 1, 0, 144).Text = "Temperatur [°C]";
@@ -561,15 +567,25 @@ namespace AsDim.Berechnung
             // 
             // Berechnung (overview)
             // 
-            Put(this.tabPnlBerechnung, this.tlpOverviewMain, 6, 6, 1170, 630, AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
-            Grid(this.tlpOverviewMain, new float[] { -100, 0 }, new float[] { 190, 96, -100, 110 });
-            Cell(this.tlpOverviewMain, this.pnlOverviewVerkehr, 0, 0).Text = "Übersicht Verkehr";
-            Cell(this.tlpOverviewMain, this.tlpAnteilFahrzeuggruppenOverview, 1, 0).AutoSize = true;
-            Cell(this.tlpOverviewMain, this.pnlOverviewKlima, 0, 1, 0, 2).Text = "Übersicht Klima";
-            Cell(this.tlpOverviewMain, this.pnlOverviewStruktur, 0, 2, 0, 2).Text = "Übersicht Struktur";
-            Cell(this.tlpOverviewMain, this.pnlOverviewAnmerkung, 0, 3, 0, 2).Text = "Anmerkung";
+            // The group panels are the headers of their rows; the last row holds the buttons.
+            this.tlpOverviewMain.Dock = DockStyle.Fill;
+            this.tabPnlBerechnung.Controls.Add(this.tlpOverviewMain);
+            Grid(this.tlpOverviewMain, new float[] { -100, 0 }, new float[] { 26, 160, 26, 66, 26, -100, 26, 80, 40 });
+            Cell(this.tlpOverviewMain, this.pnlOverviewVerkehr, 0, 0, 0, 2).Text = "Übersicht Verkehr";
+            Cell(this.tlpOverviewMain, this.tlpOverviewVerkehr, 0, 1);
+            Cell(this.tlpOverviewMain, this.tlpAnteilFahrzeuggruppenOverview, 1, 1, 340).Height = 154;
+            Cell(this.tlpOverviewMain, this.pnlOverviewKlima, 0, 2, 0, 2).Text = "Übersicht Klima";
+            Cell(this.tlpOverviewMain, this.tlpOverviewKlima, 0, 3, 0, 2);
+            Cell(this.tlpOverviewMain, this.pnlOverviewStruktur, 0, 4, 0, 2).Text = "Übersicht Struktur";
+            Cell(this.tlpOverviewMain, this.tlpOverviewStruktur, 0, 5, 0, 2);
+            Cell(this.tlpOverviewMain, this.pnlOverviewAnmerkung, 0, 6, 0, 2).Text = "Anmerkung";
+            Cell(this.tlpOverviewMain, this.anmerkungTextBoxX, 0, 7, 0, 2).Multiline = true;
+            FlowLayoutPanel buttons = Cell(this.tlpOverviewMain, new FlowLayoutPanel() { FlowDirection = FlowDirection.RightToLeft }, 0, 8, 0, 2);
+            Put(buttons, this.btnStartCalculation, 0, 0, 156, 30).Text = "Berechnung starten";
+            Put(buttons, this.btnSaveData, 0, 0, 140, 30).Text = "Speichern";
+            this.btnSaveData.Click += new System.EventHandler(this.btnSaveData_Click);
+            this.btnStartCalculation.Click += new System.EventHandler(this.btnStartCalculation_Click);
 
-            Put(this.pnlOverviewVerkehr, this.tlpOverviewVerkehr, 2, 26, 600, 160);
             Grid(this.tlpOverviewVerkehr, new float[] { 40, 226, 306 }, new float[] { 30, 30, 30, 30, 30 });
             Cell(this.tlpOverviewVerkehr, this.pbOverviewVerkehr, 0, 0, 32);
             Cell(this.tlpOverviewVerkehr, new LabelX() { Text = "JDTLV:" }, 1, 0, 220);
@@ -597,7 +613,6 @@ namespace AsDim.Berechnung
             this.diOverviewAnteilFahrzeuggruppe3Achser.ValueChanged += new System.EventHandler(this.diAnteilFahrzeuggruppeOverview_ValueChanged);
             this.diOverviewAnteilFahrzeuggruppe4PlusAchser.ValueChanged += new System.EventHandler(this.diAnteilFahrzeuggruppeOverview_ValueChanged);
 
-            Put(this.pnlOverviewKlima, this.tlpOverviewKlima, 2, 26, 800, 64);
             Grid(this.tlpOverviewKlima, new float[] { 40, 226, -100 }, new float[] { 30, 30 });
             Cell(this.tlpOverviewKlima, this.pbOverviewKlima, 0, 0, 32);
             Cell(this.tlpOverviewKlima, new LabelX() { Text = "Temperaturzone:" }, 1, 0, 220);
@@ -605,7 +620,6 @@ namespace AsDim.Berechnung
             Cell(this.tlpOverviewKlima, new LabelX() { Text = "Ort:" }, 1, 1, 220);
             Cell(this.tlpOverviewKlima, this.lblOverviewTempOrt, 2, 1, 500);
 
-            Put(this.pnlOverviewStruktur, this.tlpOverviewStruktur, 2, 26, 1160, 150, AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
             Grid(this.tlpOverviewStruktur, new float[] { 40, -100 }, new float[] { -100 });
             Cell(this.tlpOverviewStruktur, this.pbOverviewStruktur, 0, 0, 32);
             Cell(this.tlpOverviewStruktur, Grd(this.dgvOverviewSchichten, null,
@@ -615,13 +629,6 @@ namespace AsDim.Berechnung
                 Col(this.colOverviewBitumenart, "colOverviewBitumenart", "Bitumenart", "", 200),
                 Col(this.colOverviewBitumenSorte, "colOverviewBitumenSorte", "Bitumensorte", "", 120),
                 Col(this.colOverviewSMin, "colOverviewSMin", "S_min/ε6", "", 120)), 1, 0).ReadOnly = true;
-
-            Put(this.pnlOverviewAnmerkung, this.anmerkungTextBoxX, 2, 26, 1160, 80, AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right).Multiline = true;
-
-            Put(this.tabPnlBerechnung, this.btnSaveData, 870, 644, 140, 30, AnchorStyles.Bottom | AnchorStyles.Right).Text = "Speichern";
-            Put(this.tabPnlBerechnung, this.btnStartCalculation, 1020, 644, 156, 30, AnchorStyles.Bottom | AnchorStyles.Right).Text = "Berechnung starten";
-            this.btnSaveData.Click += new System.EventHandler(this.btnSaveData_Click);
-            this.btnStartCalculation.Click += new System.EventHandler(this.btnStartCalculation_Click);
 
             // 
             // AddEditBerechnung
