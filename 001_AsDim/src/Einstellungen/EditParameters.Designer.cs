@@ -18,18 +18,18 @@ namespace AsDim.Einstellungen
             this.components = new System.ComponentModel.Container();
             this.konstantenBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.konstantenTableAdapter = new AsDim.AsDimDataSetTableAdapters.KonstantenTableAdapter();
-            this.tlpParameter = new System.Windows.Forms.TableLayoutPanel();
+            this.pnlParameter = new System.Windows.Forms.Panel();
             ((System.ComponentModel.ISupportInitialize)(this.konstantenBindingSource)).BeginInit();
             this.SuspendLayout();
             // 
             // btnOK
             // 
-            this.btnOK.Location = new System.Drawing.Point(182, 330);
+            this.btnOK.Location = new System.Drawing.Point(182, 290);
             this.btnOK.Text = "Speichern";
             // 
             // btnCancel
             // 
-            this.btnCancel.Location = new System.Drawing.Point(300, 330);
+            this.btnCancel.Location = new System.Drawing.Point(300, 290);
             // 
             // konstantenBindingSource
             // 
@@ -40,20 +40,18 @@ namespace AsDim.Einstellungen
             // 
             this.konstantenTableAdapter.ClearBeforeFill = true;
             // 
-            // tlpParameter
+            // pnlParameter
             // 
-            this.tlpParameter.AutoScroll = true;
-            this.tlpParameter.ColumnCount = 4;
-            this.tlpParameter.GrowStyle = System.Windows.Forms.TableLayoutPanelGrowStyle.AddRows;
-            this.tlpParameter.Location = new System.Drawing.Point(12, 12);
-            this.tlpParameter.Name = "tlpParameter";
-            this.tlpParameter.Size = new System.Drawing.Size(568, 306);
-            this.tlpParameter.TabIndex = 0;
+            this.pnlParameter.AutoScroll = true;
+            this.pnlParameter.Location = new System.Drawing.Point(12, 12);
+            this.pnlParameter.Name = "pnlParameter";
+            this.pnlParameter.Size = new System.Drawing.Size(568, 268);
+            this.pnlParameter.TabIndex = 0;
             // 
             // EditParameters
             // 
-            this.ClientSize = new System.Drawing.Size(592, 365);
-            this.Controls.Add(this.tlpParameter);
+            this.ClientSize = new System.Drawing.Size(592, 325);
+            this.Controls.Add(this.pnlParameter);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -65,6 +63,6 @@ namespace AsDim.Einstellungen
 
         private System.Windows.Forms.BindingSource konstantenBindingSource;
         private AsDim.AsDimDataSetTableAdapters.KonstantenTableAdapter konstantenTableAdapter;
-        private System.Windows.Forms.TableLayoutPanel tlpParameter;
+        private System.Windows.Forms.Panel pnlParameter;
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
@@ -20,13 +21,17 @@ namespace AsDim.Einstellungen
             konstantenTableAdapter.Connection.ConnectionString = Utils.AsDimConnString;
             Text = Utils.SoftwareName + " - Parameter definieren";
 
+            // Two columns of a label and an input per constant.
+            int i = 0;
             foreach (DataColumn column in ds.Konstanten.Columns)
             {
                 if (column.DataType != typeof(double)) continue;
-                tlpParameter.Controls.Add(new Label() { Text = column.ColumnName + ":", AutoSize = true, Anchor = AnchorStyles.Left });
-                DoubleInput input = new DoubleInput() { Name = column.ColumnName, DisplayFormat = "G", Width = 100 };
+                Point location = new Point(6 + (i % 2) * 280, 6 + (i / 2) * 26);
+                pnlParameter.Controls.Add(new Label() { Text = column.ColumnName + ":", AutoSize = true, Location = new Point(location.X, location.Y + 3) });
+                DoubleInput input = new DoubleInput() { Name = column.ColumnName, DisplayFormat = "G", Location = new Point(location.X + 160, location.Y), Size = new Size(100, 20) };
                 input.DataBindings.Add(new Binding("ValueObject", konstantenBindingSource, column.ColumnName, true));
-                tlpParameter.Controls.Add(input);
+                pnlParameter.Controls.Add(input);
+                i++;
             }
         }
 

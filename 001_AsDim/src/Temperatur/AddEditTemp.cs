@@ -58,8 +58,10 @@ namespace AsDim.Temperatur
         {
             this.tempzoneTableAdapter.Fill(this.ds.Tempzone);
             this.tempprofilTableAdapter.Fill(this.ds.Tempprofil);
-            // Mono drops this relation while the designer initialises the binding sources.
+            // Mono drops this relation while the designer initialises the binding sources, and leaves the
+            // refilled zone list unselected.
             this.tempprofilBindingSource.DataMember = "FK_Tempprofil_0_0";
+            this.comboBoxEx1.SelectedIndex = this.tempzoneBindingSource.Position;
         }
 
         protected override void SaveData()
