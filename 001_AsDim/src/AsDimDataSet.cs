@@ -256,6 +256,7 @@ namespace AsDim
         public class BerechnungSchichtRow : AsDimRow
         {
             internal BerechnungSchichtRow(DataRowBuilder builder) : base(builder) { }
+            public long ID_berechnung_schicht { get => Get<long>(); set => Set(value); }
             public long FID_berechnung { get => Get<long>(); set => Set(value); }
             public int Schichtnummer { get => Get<int>(); set => Set(value); }
             public string Bezeichnung { get => Get<string>(); set => Set(value); }
@@ -592,7 +593,7 @@ namespace AsDim
 
         public class TempzoneDataTable : AsDimTable<TempzoneRow>
         {
-            public TempzoneDataTable() : base("Tempzone", b => new TempzoneRow(b), 1,
+            public TempzoneDataTable() : base("Tempzone", b => new TempzoneRow(b), 0,
                 Long, "ID_tempzone", Str, "Bezeichnung", Int, "Farbe", Dbl, "Max_hoehe", Str, "Anmerkung") { }
 
             public TempzoneRow FindByID_tempzone(long ID_tempzone) => Find(ID_tempzone);

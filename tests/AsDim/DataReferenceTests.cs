@@ -29,6 +29,8 @@ namespace AsDim.Tests
                 new KonstantenTableAdapter().Fill(ds.Konstanten);
 
                 ds.Konstanten.Single();
+                new RVSVersionTableAdapter().Fill(ds.RVSVersion);
+                Assert.Single(ds.RVSVersion, r => r.Bezeichnung == Utils.RVSVersion);
                 Assert.Equal(new[] { 1, 2, 3 }, ds.BemessungsstufeVerkehr.Select(r => r.ID_bemessungsstufe_verkehr));
                 foreach (string name in new[] { "Temperaturzone I", "Temperaturzone II" })
                 {
@@ -36,7 +38,7 @@ namespace AsDim.Tests
                     Assert.Equal(Enumerable.Range(0, (int)zone.Max_hoehe + 1).Select(h => (double)h), zone.GetTempprofilRows().Select(r => r.h1));
                     Assert.NotEmpty(zone.GetTempzonePolygonRows().Single().GetTempzonePolygonPointRows());
                 }
-                Assert.Equal(2, ds.Tempzone.FindByID_tempzone(2).GetTempprofilRows().First().Table.DataSet.Tables["Tempzone"].Rows.Count);
+                Assert.Equal("Temperaturzone II", ds.Tempzone.FindByID_tempzone(2).Bezeichnung);
                 foreach (int type in new[] { 1, 2 })
                     foreach (double level in new[] { 68.0, 85, 90, 95 })
                         ds.BerechnungEModKonstanten.Single(x => x.Bitumentyp == type && x.Vertrauensniveau == level);
