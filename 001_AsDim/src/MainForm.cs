@@ -35,7 +35,6 @@ namespace AsDim
             Text = Utils.SoftwareName + " - " + Utils.RVSVersion;
 
             LoadData();
-            Utils.CurrentRVSVersionDataRow = ds.RVSVersion.Single(x => x.Bezeichnung == Utils.RVSVersion);
         }
 
         private void LoadData()
@@ -48,6 +47,8 @@ namespace AsDim
             fahrzeugTableAdapter.Fill(ds.Fahrzeug);
             fahrzeugAchseTableAdapter.Fill(ds.FahrzeugAchse);
             fahrzeugGesamtgewichtTableAdapter.Fill(ds.FahrzeugGesamtgewicht);
+            // Read again with the list: Clear detaches the row a new calculation is stamped with.
+            Utils.CurrentRVSVersionDataRow = ds.RVSVersion.Single(x => x.Bezeichnung == Utils.RVSVersion);
         }
 
         private void dgvBerechnung_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
