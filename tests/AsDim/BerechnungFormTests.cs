@@ -57,6 +57,8 @@ namespace AsDim.Tests
             Field<ButtonX>(f, "btnSaveData").PerformClick();
         }
 
+        static void SaveNew(MainForm main, Action<AddEditBerechnung> drive) => Open(main, "btnNeu", f => { drive(f); Save(f); });
+
         /// <summary>Closes the form, answering "No" to "Wollen Sie die Eingabe fortsetzen?".</summary>
         static void Discard(AddEditBerechnung f) => ModalCloser.Run(() => f.Close(), "No");
 
@@ -160,6 +162,256 @@ namespace AsDim.Tests
                     new[] { january.Temperatur_deckschicht, january.Temperatur_binderschicht, january.Temperatur_tragschicht }.Select(t => Math.Round(t, 9)));
                 Assert.Equal(new[] { 50.0, 28.0, 12.0, 10.0 }, row.GetBerechnungFahrzeugRows().OrderBy(v => v.FID_fahrzeug).Select(v => Math.Round(v.Haeufigkeit_gruppe, 6)));
                 Assert.Equal(12, saved.BerechnungFahrzeugAchse.Count);
+            });
+        }
+
+        [Fact]
+        public void FrequenciesTypedPerVehicleAtStage2AreSaved()
+        {
+            WithMainForm(AsDimVersionMode.Basic, main =>
+            {
+                SaveNew(main, f =>
+                {
+                    Field<ComboBoxEx>(f, "comboVerkehrBemessungsstufe").SelectedValue = 2;
+                    Assert.False(Field<DataGridViewColumn>(f, "colHaeufigkeitgruppe").ReadOnly);
+                    Assert.False(Field<Control>(f, "tlpAnteilFahrzeuggruppen").Visible);
+                    var vehicles = Field<DataGridView>(f, "dgvFahrzeug");
+                    double[] typed = { 60, 20, 15, 5 };
+                    for (int i = 0; i < typed.Length; i++)
+                        vehicles["colHaeufigkeitgruppe", i].Value = typed[i];
+                    Assert.Equal(System.Drawing.Color.ForestGreen, Field<LabelX>(f, "lblSumFahrzeugDGV").ForeColor);
+                });
+
+                AsDimDataSet.BerechnungRow row = LoadSaved().Berechnung.Single();
+                Assert.Equal(2, row.Bemessungsstufe_verkehr);
+                Assert.Equal(new[] { 60.0, 20.0, 15.0, 5.0 }, row.GetBerechnungFahrzeugRows().OrderBy(v => v.FID_fahrzeug).Select(v => v.Haeufigkeit_gruppe));
+            });
+        }
+
+        [Fact]
+        public void BearbeitenShowsTheSavedValues()
+        {
+            WithMainForm(AsDimVersionMode.Advanced, main =>
+            {
+                SaveNew(main, f =>
+                {
+                    Field<IntegerInput>(f, "jDTLVIntegerInput").Value = 4321;
+                    Field<ComboBoxEx>(f, "comboVerkehrBemessungsstufe").SelectedValue = 2;
+                    var vehicles = Field<DataGridView>(f, "dgvFahrzeug");
+                    for (int i = 0; i < 4; i++)
+                        vehicles["colHaeufigkeitgruppe", i].Value = 25.0;
+                    SelectTab(f, "tabItemKlima");
+                    Field<ComboBoxEx>(f, "comboKlimaZoneDirekt").SelectedIndex = 0;
+                    SelectTab(f, "tabItemStruktur");
+                    Field<DataGridView>(f, "dgvSchicht")["colSchichthoehe", 0].Value = 5.0;
+                    SelectTab(f, "tabItemBerechnung");
+                    Field<TextBox>(f, "anmerkungTextBoxX").Text = "Bestand";
+                });
+
+                Open(main, "btnBearbeiten", f =>
+                {
+                    Assert.Equal(4321, Field<IntegerInput>(f, "jDTLVIntegerInput").Value);
+                    Assert.Equal(2, Field<ComboBoxEx>(f, "comboVerkehrBemessungsstufe").SelectedValue);
+                    Assert.All(Field<DataGridView>(f, "dgvFahrzeug").Rows.Cast<DataGridViewRow>(), r => Assert.Equal(25.0, r.Cells["colHaeufigkeitgruppe"].Value));
+                    Assert.Equal("Temperaturzone I", Field<ComboBoxEx>(f, "comboKlimaZoneDirekt").Text);
+                    SelectTab(f, "tabItemStruktur");
+                    Assert.Equal(5.0, Field<DataGridView>(f, "dgvSchicht")["colSchichthoehe", 0].Value);
+                    SelectTab(f, "tabItemBerechnung");
+                    Assert.Equal("Bestand", Field<TextBox>(f, "anmerkungTextBoxX").Text);
+                    Assert.Equal("Temperaturzone I", Field<LabelX>(f, "lblOverviewTempZone").Text);
+                    Discard(f);
+                });
+            });
+        }
+
+        [Fact]
+        public void KopierenCreatesANewCalculationWhoseChildrenAreCopies()
+        {
+            WithMainForm(AsDimVersionMode.Advanced, main =>
+            {
+                SaveNew(main, f =>
+                {
+                    SelectTab(f, "tabItemBerechnung");
+                    Field<TextBox>(f, "anmerkungTextBoxX").Text = "Original";
+                });
+                Open(main, "btnKopieren", f =>
+                {
+                    SelectTab(f, "tabItemStruktur");
+                    Field<DataGridView>(f, "dgvSchicht")["colSchichthoehe", 0].Value = 6.0;
+                    SelectTab(f, "tabItemBerechnung");
+                    Assert.Equal("Original", Field<TextBox>(f, "anmerkungTextBoxX").Text);
+                    Field<TextBox>(f, "anmerkungTextBoxX").Text = "Kopie";
+                    Save(f);
+                });
+
+                Assert.Equal(2, Field<DataGridView>(main, "dgvBerechnung").Rows.Count);
+                AsDimDataSet saved = LoadSaved();
+                AsDimDataSet.BerechnungRow original = saved.Berechnung.FindByID_berechnung(1), copy = saved.Berechnung.FindByID_berechnung(2);
+                Assert.Equal(new[] { "Original", "Kopie" }, new[] { original.Anmerkung, copy.Anmerkung });
+                Assert.Equal(new[] { 3.0, 8.0, 13.0, 20.0, 30.0, 0.0 }, original.GetBerechnungSchichtRows().OrderBy(l => l.Schichtnummer).Select(l => l.Schichthoehe));
+                Assert.Equal(new[] { 6.0, 8.0, 13.0, 20.0, 30.0, 0.0 }, copy.GetBerechnungSchichtRows().OrderBy(l => l.Schichtnummer).Select(l => l.Schichthoehe));
+                Assert.Equal(Enumerable.Range(1, 12), copy.GetBerechnungTemperaturRows().Select(t => t.Periode).OrderBy(p => p));
+                Assert.Equal(12, original.GetBerechnungTemperaturRows().Length);
+                Assert.Equal(original.GetBerechnungFahrzeugRows().Select(v => v.FID_fahrzeug + ":" + v.Haeufigkeit_gruppe + ":" + v.GetBerechnungFahrzeugAchseRows().Length),
+                    copy.GetBerechnungFahrzeugRows().Select(v => v.FID_fahrzeug + ":" + v.Haeufigkeit_gruppe + ":" + v.GetBerechnungFahrzeugAchseRows().Length));
+                Assert.Equal(24, saved.BerechnungFahrzeugAchse.Count);
+            });
+        }
+
+        [Fact]
+        public void DesignStageBitumenKindGradeAndConfidenceRecomputeTheLayersModuli()
+        {
+            WithMainForm(AsDimVersionMode.Advanced, main => Open(main, "btnNeu", f =>
+            {
+                SelectTab(f, "tabItemStruktur");
+                AsDimDataSet.BerechnungSchichtRow deck = Layer(f, 1);
+                double pmb = deck.EMod1;
+                Field<ComboBoxEx>(f, "comboStrukturBitumenart").SelectedValue = 1;
+                double roadBitumen = deck.EMod1;
+                Assert.Equal(1, deck.Bitumenart);
+                Assert.NotEqual(pmb, roadBitumen);
+                Field<ComboBoxEx>(f, "comboStrukturVertrauensniveau").SelectedValue = 68.0;
+                Assert.True(deck.EMod1 > roadBitumen);
+
+                Field<ComboBoxEx>(f, "comboStrukturBemessungsstufe").SelectedValue = 2;
+                Field<ComboBoxEx>(f, "comboStrukturBitumenSorte").SelectedValue = 1L;
+                double grade = deck.EMod1;
+                Assert.Equal(new object[] { 2, 1L }, new object[] { deck.Bemessungstufe, deck.FID_bitumen });
+                Field<ComboBoxEx>(f, "comboStrukturBitumenSorte").SelectedValue = 3L;
+                Assert.True(deck.EMod1 < grade);
+
+                // Stage 4: the moduli are typed in directly.
+                Field<ComboBoxEx>(f, "comboStrukturBemessungsstufe").SelectedValue = 4;
+                Assert.True(Field<Control>(f, "tlpStrukturEStarInput").Visible);
+                Field<DoubleInput>(f, "diStrukturEmod1").Value = 9876;
+                f.ValidateChildren();
+                Assert.Equal(9876.0, deck.EMod1);
+                Assert.Equal(9876.0, Convert.ToDouble(Field<DataGridView>(f, "dgvStrukturEModOverview")[1, 0].Value));
+                Discard(f);
+            }));
+        }
+
+        [Fact]
+        public void CementStabilisedCheckBoxSwitchesLayer4()
+        {
+            WithMainForm(AsDimVersionMode.Advanced, main => Open(main, "btnNeu", f =>
+            {
+                SelectTab(f, "tabItemStruktur");
+                var cement = Field<CheckBox>(f, "cbZementstabilisierteTragschicht");
+                AsDimDataSet.BerechnungSchichtRow layer4 = Layer(f, 4);
+                double unbound = layer4.EMod1;
+                cement.Checked = true;
+                var layers = Field<DataGridView>(f, "dgvSchicht");
+                layers.CurrentCell = layers[0, 3];
+                Assert.True(Field<DoubleInput>(f, "diStrukturZementstabilE").Visible);
+                Assert.False(Field<ComboBoxEx>(f, "comboStrukturUKlasse1").Visible);
+                Field<DoubleInput>(f, "diStrukturZementstabilE").Value = 5000;
+                Assert.Equal("Zementstabilisierte Tragschicht", layer4.Bezeichnung);
+                Assert.Equal(0.2, layer4.nu);
+                Assert.All(Enumerable.Range(1, 12), p => Assert.Equal(5000.0, layer4["EMod" + p]));
+                Assert.True(Field<AsDimDataSet.BerechnungRow>(f, "berechnungRow").Zementstabilisiert);
+
+                cement.Checked = false;
+                Assert.Equal("Ungebundene obere Tragschicht", layer4.Bezeichnung);
+                Assert.Equal(0.3, layer4.nu);
+                Assert.Equal(unbound, layer4.EMod1);
+                Assert.True(Field<ComboBoxEx>(f, "comboStrukturUKlasse1").Visible);
+                Assert.False(Field<AsDimDataSet.BerechnungRow>(f, "berechnungRow").Zementstabilisiert);
+                Discard(f);
+            }));
+        }
+
+        [Fact]
+        public void ClickingALayerInTheDrawingSelectsItsGridRow()
+        {
+            WithMainForm(AsDimVersionMode.Advanced, main => Open(main, "btnNeu", f =>
+            {
+                SelectTab(f, "tabItemStruktur");
+                var drawing = Field<OberbauSchichten>(f, "oberbauSchichtControl");
+                for (int y = 0; drawing.SelectedSchicht != 3; y += 2)
+                    Call(drawing, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, y, 0));
+                Assert.Equal(2, Field<DataGridView>(f, "dgvSchicht").CurrentCell.RowIndex);
+                Assert.Equal("Einstellungen für Tragschicht", Field<PanelEx>(f, "pnlStrukturSchichtDetailHeader").Text);
+                Assert.True(Field<DoubleInput>(f, "diStrukturEpsilon6").Visible);
+                Discard(f);
+            }));
+        }
+
+        [Fact]
+        public void OverviewShowsTheValuesAndCopiesItsEditsBack()
+        {
+            WithMainForm(AsDimVersionMode.Advanced, main => Open(main, "btnNeu", f =>
+            {
+                SelectTab(f, "tabItemBerechnung");
+                Assert.Equal(5000, Field<IntegerInput>(f, "iiOverviewJDTLV").Value);
+                Assert.Equal(75.0, Field<DoubleInput>(f, "diOverviewAnteilFahrzeuggruppe4PlusAchser").Value);
+                Assert.Equal("Übersicht Verkehr (Bemessungsstufe 1)", Field<PanelEx>(f, "pnlOverviewVerkehr").Text);
+                Assert.Equal("Temperaturzone II", Field<LabelX>(f, "lblOverviewTempZone").Text);
+                Assert.Equal(13.0.ToString("F1"), Field<DataGridView>(f, "dgvOverviewSchichten")[1, 2].Value);
+
+                Field<IntegerInput>(f, "iiOverviewJDTLV").Value = 6000;
+                Field<DoubleInput>(f, "diOverviewAnteilFahrzeuggruppe2Achser").Value = 20;
+                Field<DoubleInput>(f, "diOverviewAnteilFahrzeuggruppe4PlusAchser").Value = 72;
+                Assert.Equal(System.Drawing.Color.ForestGreen, Field<LabelX>(f, "lblSumPercentOverview").ForeColor);
+                SelectTab(f, "tabItemVerkehr");
+                Assert.Equal(6000, Field<IntegerInput>(f, "jDTLVIntegerInput").Value);
+                Assert.Equal(new[] { 20.0, 8.0, 72.0 }, new[] { "2", "3", "4Plus" }.Select(g => Field<DoubleInput>(f, "diAnteilFahrzeuggruppe" + g + "Achser").Value));
+                // The SLW is the whole 4+-axle group.
+                Assert.Equal(72.0, Field<DataGridView>(f, "dgvFahrzeug")["colHaeufigkeitgruppe", 0].Value);
+                Discard(f);
+            }));
+        }
+
+        [Fact]
+        public void AMissingTyrePressureIsRefusedWithItsMessage()
+        {
+            WithMainForm(AsDimVersionMode.Advanced, main =>
+            {
+                Open(main, "btnNeu", f =>
+                {
+                    var pressure = Field<DoubleInput>(f, "diVerkehrReifeninnendruck");
+                    pressure.Value = 0;
+                    SelectTab(f, "tabItemBerechnung");
+                    var texts = ModalCloser.Run(() => Field<ButtonX>(f, "btnStartCalculation").PerformClick());
+                    Assert.Contains("Der Reifeninnendruck muss größer als 0 sein!", Assert.Single(texts));
+                    Assert.Same(Field<SuperTabControlPanel>(f, "tabPnlVerkehr"), Field<SuperTabControl>(f, "tabControl").SelectedPanel);
+                    Assert.Equal("Der Reifeninnendruck muss größer als 0 sein!", Field<ErrorProvider>(f, "errorProvider").GetError(pressure));
+                    Assert.True(f.Visible);
+                    Discard(f);
+                });
+                Assert.Equal(0, Field<DataGridView>(main, "dgvBerechnung").Rows.Count);
+            });
+        }
+
+        [Fact]
+        public void AtTrafficStage3TheVehicleButtonOpensItsAxlesAndTheirEditsAreSaved()
+        {
+            WithMainForm(AsDimVersionMode.Advanced, main =>
+            {
+                SaveNew(main, f =>
+                {
+                    Field<ComboBoxEx>(f, "comboVerkehrBemessungsstufe").SelectedValue = 3;
+                    var button = Field<DataGridViewColumn>(f, "colVerkehrButton");
+                    Assert.True(button.Visible);
+                    var texts = ModalCloser.Run(() => Call(Field<DataGridView>(f, "dgvFahrzeug"), "OnCellContentClick", new DataGridViewCellEventArgs(button.Index, 0)),
+                        handle: d =>
+                        {
+                            var axles = Field<DataGridView>(d, "fahrzeugAchseDataGridViewX");
+                            Assert.Equal(5, axles.Rows.Count);
+                            axles["aDataGridViewTextBoxColumn", 0].Value = 0.2;
+                            Field<ButtonX>(d, "btnOK").PerformClick();
+                        });
+                    Assert.Single(texts);
+                });
+
+                AsDimDataSet saved = LoadSaved();
+                AsDimDataSet.BerechnungFahrzeugRow slw = saved.Berechnung.Single().GetBerechnungFahrzeugRows().Single(v => v.FID_fahrzeug == 1);
+                Assert.Equal(3, saved.Berechnung.Single().Bemessungsstufe_verkehr);
+                Assert.Equal(new[] { 0.2, 0.25, 0.2, 0.2, 0.2 }, slw.GetBerechnungFahrzeugAchseRows().OrderBy(a => a.Nummer_achse).Select(a => a.a));
+                var master = new AsDimDataSet();
+                new FahrzeugTableAdapter().Fill(master.Fahrzeug);
+                new FahrzeugAchseTableAdapter().Fill(master.FahrzeugAchse);
+                Assert.Equal(0.15, master.FahrzeugAchse.Single(a => a.FID_fahrzeug == 1 && a.Nummer == 1).a);
             });
         }
     }

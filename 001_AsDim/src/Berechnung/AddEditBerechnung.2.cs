@@ -368,6 +368,9 @@ namespace AsDim.Berechnung
                     berechnungFahrzeugAchseTableAdapter.FillByBerechnungID(ds.BerechnungFahrzeugAchse, intID);
                 }
 
+                // The share inputs set below recompute the vehicles' frequencies while the combo shows
+                // stage 1, so it shows the stored stage first.
+                comboVerkehrBemessungsstufe.SelectedValue = berechnungRow.Bemessungsstufe_verkehr;
                 SetValuesForUnboundControls();
 
                 //Original Datensatz für spätere Checks setzen

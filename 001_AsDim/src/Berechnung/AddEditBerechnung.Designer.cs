@@ -285,14 +285,26 @@ namespace AsDim.Berechnung
             // 
             this.berechnungBindingSource.DataMember = "Berechnung";
             this.berechnungBindingSource.DataSource = this.ds;
-            this.berechnungSchichtBindingSource.DataMember = "FK_BerechnungSchicht_Berechnung";
-            this.berechnungSchichtBindingSource.DataSource = this.berechnungBindingSource;
-            this.berechnungTemperaturBindingSource.DataMember = "FK_BerechnungTemperatur_Berechnung";
-            this.berechnungTemperaturBindingSource.DataSource = this.berechnungBindingSource;
+            // The form loads only this calculation's layers and temperatures (Berechnung.cs relies on that too),
+            // so their binding sources show the whole tables; the vehicles are shown through the relation.
+            this.berechnungSchichtBindingSource.DataMember = "BerechnungSchicht";
+            this.berechnungSchichtBindingSource.DataSource = this.ds;
+            this.berechnungSchichtBindingSource.Sort = "Schichtnummer";
+            this.berechnungTemperaturBindingSource.DataMember = "BerechnungTemperatur";
+            this.berechnungTemperaturBindingSource.DataSource = this.ds;
+            this.berechnungTemperaturBindingSource.Sort = "Periode";
+            // When the layers of an existing calculation are loaded, Mono reports the new position while the old
+            // one (none) still stands, so the form's handler could not read the current layer: the first layer
+            // is made current before that handler runs.
+            this.berechnungSchichtBindingSource.PositionChanged += (s, e) =>
+            {
+                if (this.berechnungSchichtBindingSource.Position < 0 && this.berechnungSchichtBindingSource.Count > 0)
+                    this.berechnungSchichtBindingSource.Position = 0;
+            };
             this.berechnungFahrzeugBindingSource.DataMember = "FK_BerechnungFahrzeug_Berechnung";
             this.berechnungFahrzeugBindingSource.DataSource = this.berechnungBindingSource;
             // Mono raises no CurrentChanged when a row enters the empty calculation list, so the
-            // binding sources over its relations would keep an empty list: reset them then.
+            // binding source over its relation would keep an empty list: reset it then.
             this.berechnungBindingSource.ListChanged += (s, e) => { if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemAdded) this.berechnungBindingSource.ResetBindings(false); };
             this.bemessungsstufeVerkehrBindingSource.DataMember = "BemessungsstufeVerkehr";
             this.bemessungsstufeVerkehrBindingSource.DataSource = this.ds;
@@ -418,6 +430,17 @@ namespace AsDim.Berechnung
             this.colVerkehrButton.Text = "Bearbeiten";
             this.colVerkehrButton.UseColumnTextForButtonValue = true;
             this.dgvFahrzeug.KeyDown += new KeyEventHandler(this.dgv_KeyDown);
+            // Mono maps a grid's columns to its list only when the grid is bound: the vehicle grid, created with
+            // the first tab while its list is still empty, is bound again when the list is replaced, or it would
+            // neither show nor write back the rows' values.
+            this.berechnungFahrzeugBindingSource.ListChanged += (s, e) =>
+            {
+                if (e.ListChangedType == System.ComponentModel.ListChangedType.Reset)
+                {
+                    this.dgvFahrzeug.DataSource = null;
+                    this.dgvFahrzeug.DataSource = this.berechnungFahrzeugBindingSource;
+                }
+            };
             Cell(this.tlpVerkehrRight, this.pnlSumFahrzeugPercent, 0, 2);
             Put(this.pnlSumFahrzeugPercent, this.labelX1, 6, 4, 60, 23).Text = "Summe:";
             Put(this.pnlSumFahrzeugPercent, this.lblSumFahrzeugDGV, 70, 4, 150, 23);
