@@ -224,11 +224,10 @@ namespace AsDim.Berechnung
 
             this.SuspendLayout();
 
-            // Plain layout: controls at fixed positions, stretched by Anchor, or in table cells.
-            T Put<T>(Control parent, T c, int x, int y, int w, int h, AnchorStyles anchor = AnchorStyles.Top | AnchorStyles.Left) where T : Control
+            // Plain layout: controls at fixed positions, docked, or in table cells.
+            T Put<T>(Control parent, T c, int x, int y, int w, int h) where T : Control
             {
                 c.SetBounds(x, y, w, h);
-                c.Anchor = anchor;
                 parent.Controls.Add(c);
                 return c;
             }
@@ -423,6 +422,7 @@ namespace AsDim.Berechnung
                 Col(this.colHaeufigkeitgruppe, "colHaeufigkeitgruppe", "Häufigkeit [%]", "Haeufigkeit_gruppe", 100),
                 Col(this.colVerkehrButton, "colVerkehrButton", "Fahrzeug", "", 90)), 0, 1);
             this.colFahrzeuggruppe.ReadOnly = true;
+            this.colFahrzeuggruppe.MinimumWidth = 80;
             this.colIcon.ReadOnly = true;
             this.colIcon.DefaultCellStyle.NullValue = null;
             this.colFahrzeugklasse.ReadOnly = true;
