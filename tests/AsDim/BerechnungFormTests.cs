@@ -19,34 +19,10 @@ namespace AsDim.Tests
     /// </summary>
     public class BerechnungFormTests
     {
-        static void WithMainForm(AsDimVersionMode mode, Action<MainForm> test)
-        {
-            AsDimVersionMode before = Utils.CurrentVersionMode;
-            Utils.CurrentVersionMode = mode;
-            try
-            {
-                using (new TestDatabase())
-                using (var main = new MainForm())
-                {
-                    main.Show();
-                    Application.DoEvents();
-                    test(main);
-                }
-            }
-            finally { Utils.CurrentVersionMode = before; }
-        }
-
         /// <summary>Clicks Neu, Bearbeiten or Kopieren on MainForm and drives the calculation form it opens.</summary>
         static void Open(MainForm main, string button, Action<AddEditBerechnung> drive)
         {
             ModalCloser.Run(() => Field<ButtonX>(main, button).PerformClick(), handle: f => drive((AddEditBerechnung)f));
-        }
-
-        /// <summary>Changes the tab as a click on it does: the inputs left are validated first.</summary>
-        static void SelectTab(AddEditBerechnung f, string item)
-        {
-            f.ValidateChildren();
-            Field<SuperTabControl>(f, "tabControl").SelectedTab = Field<SuperTabItem>(f, item);
         }
 
         /// <summary>Saves the way a user does: the buttons are on the overview tab.</summary>

@@ -25,26 +25,18 @@ namespace AsDim.Tests
     {
         static void NewCalculation(AsDimVersionMode mode, Action<AddEditBerechnung> drive)
         {
-            AsDimVersionMode before = Utils.CurrentVersionMode;
-            Utils.CurrentVersionMode = mode;
-            try
+            WithMainForm(mode, main =>
             {
-                using (new TestDatabase())
-                using (var main = new MainForm())
+                bool driven = false;
+                ModalCloser.Run(() => Field<ButtonX>(main, "btnNeu").PerformClick(), handle: f =>
                 {
-                    main.Show();
-                    bool driven = false;
-                    ModalCloser.Run(() => Field<ButtonX>(main, "btnNeu").PerformClick(), handle: f =>
-                    {
-                        var form = (AddEditBerechnung)f;
-                        Tab(form, "Klima");
-                        drive(form);
-                        driven = true;
-                    });
-                    Assert.True(driven);
-                }
-            }
-            finally { Utils.CurrentVersionMode = before; }
+                    var form = (AddEditBerechnung)f;
+                    Tab(form, "Klima");
+                    drive(form);
+                    driven = true;
+                });
+                Assert.True(driven);
+            });
         }
 
         static void Tab(AddEditBerechnung f, string name) => Field<SuperTabControl>(f, "tabControl").SelectedTab = Field<SuperTabItem>(f, "tabItem" + name);

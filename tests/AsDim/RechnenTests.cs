@@ -22,23 +22,6 @@ namespace AsDim.Tests
     {
         static readonly string WorkFolder = Path.Combine(Path.GetTempPath(), "AsDim");
 
-        static void WithMainForm(AsDimVersionMode mode, Action<MainForm> test)
-        {
-            AsDimVersionMode before = Utils.CurrentVersionMode;
-            Utils.CurrentVersionMode = mode;
-            try
-            {
-                using (new TestDatabase())
-                using (var main = new MainForm())
-                {
-                    main.Show();
-                    Application.DoEvents();
-                    test(main);
-                }
-            }
-            finally { Utils.CurrentVersionMode = before; }
-        }
-
         /// <summary>
         /// Opens a new calculation from MainForm, lets <paramref name="input"/> fill it, clicks "Berechnung starten" on
         /// the overview tab and hands the form to <paramref name="started"/>; every message box is answered with OK
@@ -66,12 +49,6 @@ namespace AsDim.Tests
         {
             SelectTab(f, "tabItemBerechnung");
             Field<ButtonX>(f, "btnStartCalculation").PerformClick();
-        }
-
-        static void SelectTab(AddEditBerechnung f, string item)
-        {
-            f.ValidateChildren();
-            Field<SuperTabControl>(f, "tabControl").SelectedTab = Field<SuperTabItem>(f, item);
         }
 
         static void Heights(AddEditBerechnung f, params double[] cm)

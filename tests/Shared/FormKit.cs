@@ -32,6 +32,31 @@ namespace AsDim.Tests
         /// <summary>A ribbon ButtonItem clicked (its OnClick, which a click on its button calls).</summary>
         public static void Click(DevComponents.DotNetBar.BaseItem item) => Call(item, "OnClick", EventArgs.Empty);
 
+        /// <summary>Runs the test on MainForm (behind the licence, constructed directly) on a fresh database, in the given edition.</summary>
+        public static void WithMainForm(AsDimVersionMode mode, Action<MainForm> test)
+        {
+            AsDimVersionMode before = Utils.CurrentVersionMode;
+            Utils.CurrentVersionMode = mode;
+            try
+            {
+                using (new TestDatabase())
+                using (var main = new MainForm())
+                {
+                    main.Show();
+                    Application.DoEvents();
+                    test(main);
+                }
+            }
+            finally { Utils.CurrentVersionMode = before; }
+        }
+
+        /// <summary>Changes the calculation form's tab as a click on it does: the inputs left are validated first.</summary>
+        public static void SelectTab(Berechnung.AddEditBerechnung f, string item)
+        {
+            f.ValidateChildren();
+            Field<DevComponents.DotNetBar.SuperTabControl>(f, "tabControl").SelectedTab = Field<DevComponents.DotNetBar.SuperTabItem>(f, item);
+        }
+
         public static IEnumerable<Control> Controls(Control parent)
         {
             foreach (Control c in parent.Controls)

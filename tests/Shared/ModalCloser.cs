@@ -26,7 +26,7 @@ namespace AsDim.Tests
                 {
                     if (!f.Modal || !f.Visible || !seen.Add(f)) continue;
                     texts.Add(TextOf(f));
-                    var b = button == null ? null : Controls(f).OfType<Button>().FirstOrDefault(c => c.Text.Replace("&", "") == button);
+                    var b = button == null ? null : FormKit.Controls(f).OfType<Button>().FirstOrDefault(c => c.Text.Replace("&", "") == button);
                     if (handle != null) handle(f);
                     else if (b != null) b.PerformClick();
                     else f.DialogResult = DialogResult.Cancel;
@@ -44,17 +44,8 @@ namespace AsDim.Tests
             var parts = new List<string> { f.Text };
             for (var t = f.GetType(); t != null && t != typeof(Form); t = t.BaseType)
                 if (t.GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) is string m) parts.Add(m);
-            parts.AddRange(Controls(f).Where(c => c is Label || c is TextBoxBase).Select(c => c.Text));
+            parts.AddRange(FormKit.Controls(f).Where(c => c is Label || c is TextBoxBase).Select(c => c.Text));
             return string.Join("\n", parts.Where(p => !string.IsNullOrEmpty(p)));
-        }
-
-        static IEnumerable<Control> Controls(Control parent)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                yield return c;
-                foreach (var d in Controls(c)) yield return d;
-            }
         }
     }
 }
