@@ -175,7 +175,11 @@ namespace AsDim.Tests
 
                     Field<CheckBox>(f, "cbZementstabilisierteTragschicht").Checked = true;
                     layers.CurrentCell = layers[0, 3];
-                    Field<DoubleInput>(f, "diStrukturZementstabilE").Value = 5000;
+                    // The modulus input starts from a plain value for such a layer and takes a typed one.
+                    var modulus = Field<DoubleInput>(f, "diStrukturZementstabilE");
+                    Assert.Equal(5000, modulus.Value);
+                    modulus.Value = 8000;
+                    Assert.Equal(8000, Field<AsDimDataSet.BerechnungRow>(f, "berechnungRow").GetBerechnungSchichtRows().Single(x => x.Schichtnummer == 4).EMod12);
                 });
 
                 // The cement-stabilised fatigue law does without ε6 (the asphalt one would give N_zul = 0 here).
@@ -183,6 +187,23 @@ namespace AsDim.Tests
                 AsDimDataSet.BerechnungRow row = LoadSaved().Berechnung.Single();
                 Assert.True(row.Zementstabilisiert);
                 Assert.True(row.N_zulaessig > 0 && !double.IsInfinity(row.N_zulaessig) && row.TechnischeLebensdauer > 0);
+            });
+
+            // Basic shows no modulus input: the layer runs on the input's initial value.
+            WithMainForm(AsDimVersionMode.Basic, main =>
+            {
+                Assert.Contains("Die Berechnung wurde erfolgreich abgeschlossen!", Assert.Single(Run(main, f =>
+                {
+                    BasicTraffic(f, 70);
+                    Heights(f, 4, 8, 12, 20, 30);
+                    Mix(f);
+                    Field<CheckBox>(f, "cbZementstabilisierteTragschicht").Checked = true;
+                    var layers = Field<DataGridView>(f, "dgvSchicht");
+                    Assert.Equal("Zementstabilisierte Tragschicht", layers[0, 3].Value);
+                    Assert.Equal(0.2, layers["colStrukturNu", 3].Value);
+                })));
+                Assert.True(LoadSaved().Berechnung.Single().Zementstabilisiert);
+                Assert.Single(Field<DataGridView>(main, "dgvBerechnung").Rows.Cast<DataGridViewRow>());
             });
         }
 

@@ -533,7 +533,7 @@ namespace AsDim.Berechnung
             Put(this.pnlStrukturSchichtDetails, this.lblStrukturUKlasse2, 6, 6, 190, 23).Text = "U-Klasse:";
             Put(this.pnlStrukturSchichtDetails, this.comboStrukturUKlasse2, 200, 6, 120, 23);
             Put(this.pnlStrukturSchichtDetails, this.lblStrukturZementstabilE, 6, 6, 190, 23).Text = "E-Modul [N/mm²]:";
-            Put(this.pnlStrukturSchichtDetails, this.diStrukturZementstabilE, 200, 6, 120, 23);
+            Put(this.pnlStrukturSchichtDetails, this.diStrukturZementstabilE, 200, 6, 120, 23).Value = 5000;
             foreach (Control c in new Control[] { this.lblStrukturUKlasse1, this.comboStrukturUKlasse1, this.lblStrukturUKlasse2, this.comboStrukturUKlasse2,
                 this.lblStrukturZementstabilE, this.diStrukturZementstabilE, this.lblStrukturEpsilon6, this.diStrukturEpsilon6, this.pnlStrukturEStarInput, this.tlpStrukturEStarInput })
                 c.Visible = false;
