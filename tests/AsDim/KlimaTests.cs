@@ -23,7 +23,7 @@ namespace AsDim.Tests
     /// </summary>
     public class KlimaTests
     {
-        static void NewCalculation(AsDimVersionMode mode, Action<AddEditBerechnung> drive)
+        static void NewCalculation(AsDimVersionMode mode, Action<AddEditBerechnung> drive, Action<MainForm> then = null)
         {
             WithMainForm(mode, main =>
             {
@@ -36,6 +36,7 @@ namespace AsDim.Tests
                     driven = true;
                 });
                 Assert.True(driven);
+                then?.Invoke(main);
             });
         }
 
@@ -167,11 +168,49 @@ namespace AsDim.Tests
                 Assert.Equal("Keine Temperaturzone ausgewählt!", Field<LabelX>(f, "lblOverviewTempZone").Text);
                 Tab(f, "Klima");
 
+                // Nor after a search that fails.
+                Search(f, "Linz");
+                Assert.Equal("Ausgewählte Zone: Temperaturzone II", Header(f));
+                string service = Properties.Settings.Default.GeocodingBaseUrl;
                 Properties.Settings.Default.GeocodingBaseUrl = "http://127.0.0.1:" + FreePort() + "/maps/api/geocode/json";
                 texts = ModalCloser.Run(() => Search(f, "Graz"));
                 Assert.StartsWith("Fehler beim Suchen: ", Assert.Single(texts).Split('\n')[1]);
                 Assert.False(Marker(f).IsVisible);
-                ModalCloser.Run(() => f.Close(), "No");
+                Assert.Equal("Ausgewählte Zone: -", Header(f));
+                Assert.All(Polygons(f), p => Assert.Equal(Color.Black, p.Stroke.Color));
+                Tab(f, "Berechnung");
+                Assert.Equal("Keine Temperaturzone ausgewählt!", Field<LabelX>(f, "lblOverviewTempZone").Text);
+                texts = ModalCloser.Run(() => Field<ButtonX>(f, "btnStartCalculation").PerformClick());
+                Assert.Contains("Es muss eine Temperaturzone ausgewählt werden!", Assert.Single(texts));
+
+                // Saved with the outside place, the calculation has no zone.
+                Properties.Settings.Default.GeocodingBaseUrl = service;
+                Tab(f, "Klima");
+                ModalCloser.Run(() => Search(f, "Budapest"));
+                Assert.True(Save(f).IsFID_tempzoneNull());
+            }, main =>
+            {
+                // It is listed without a zone and opens again in the search mode, showing none.
+                var grid = Field<DataGridView>(main, "dgvBerechnung");
+                string Listed() => (string)grid.Rows[0].Cells[Field<DataGridViewColumn>(main, "colTempzone").Index].FormattedValue;
+                Assert.Equal("-", Listed());
+                string shown = null;
+                Exception thrown = null;
+                System.Threading.ThreadExceptionEventHandler record = (s, e) => thrown = e.Exception;
+                Application.ThreadException += record;
+                var opened = ModalCloser.Run(() => Field<ButtonX>(main, "btnBearbeiten").PerformClick(), handle: d =>
+                {
+                    var f = (AddEditBerechnung)d;
+                    Tab(f, "Klima");
+                    shown = Field<ComboBoxEx>(f, "comboKlimaModus").Text + ", " + Header(f);
+                    ModalCloser.Run(() => f.Close(), "No");
+                });
+                Application.ThreadException -= record;
+                Assert.Null(thrown);
+                Assert.Single(opened);
+                Assert.Equal("Suche nach Ort, Ausgewählte Zone: -", shown);
+                Assert.False(main.IsDisposed);
+                Assert.Equal("-", Listed());
             });
         }
 

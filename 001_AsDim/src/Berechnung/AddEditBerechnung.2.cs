@@ -437,8 +437,8 @@ namespace AsDim.Berechnung
                         // zone for the search mode.
                         markerTempzonePos.Position = new PointLatLng((double)berechnungRow.Tempzone_ort_latitude, (double)berechnungRow.Tempzone_ort_longitude);
                         markerTempzonePos.IsVisible = true;
-                        SelectTempZone(berechnungRow.FID_tempzone);
-                        tempZoneSearchID = berechnungRow.FID_tempzone;
+                        tempZoneSearchID = berechnungRow.IsFID_tempzoneNull() ? 0 : berechnungRow.FID_tempzone;
+                        SelectTempZone(tempZoneSearchID == 0 ? -1 : tempZoneSearchID);
                         break;
                     case KlimaModus.SelectFromList:
                         comboKlimaBundesland.SelectedItem = berechnungRow.TempzoneOrtRow.Bundesland;

@@ -310,6 +310,8 @@ namespace AsDim.Berechnung
                     MessageBoxEx.Show("Fehler beim Suchen: " + ex.Message, Utils.SoftwareName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     berechnungRow.SetFID_tempzoneNull();
                     berechnungRow.SetFID_tempzone_ortNull();
+                    this.tempZoneSearchID = 0;
+                    this.SelectTempZone(-1);
                     this.Cursor = Cursors.Default;
                     markerTempzonePos.IsVisible = false;
                     return;

@@ -38,7 +38,11 @@ namespace AsDim.Berechnung
                 switch ((KlimaModus)((ComboBoxItem)((ComboBox)this.comboKlimaModus).SelectedItem).Tag)
                 {
                     case KlimaModus.Search:
-                        berechnungRow.FID_tempzone = tempZoneSearchID;
+                        // 0 means no zone: stored as NULL, as a search without a zone does.
+                        if (tempZoneSearchID == 0)
+                            berechnungRow.SetFID_tempzoneNull();
+                        else
+                            berechnungRow.FID_tempzone = tempZoneSearchID;
                         berechnungRow.SetFID_tempzone_ortNull();
                         break;
 
