@@ -31,6 +31,8 @@ namespace TalviNo
         private void ResetButton_Click(object sender, EventArgs e)
         {
             // Clearing the choice first means handlers of the event below see an empty selection.
+            // Twice: a data-bound box sets itself back to the first item after the first -1.
+            ComboBox.SelectedIndex = -1;
             ComboBox.SelectedIndex = -1;
             if (AfterResetButtonClicked != null)
                 AfterResetButtonClicked(this, new EventArgs());

@@ -55,32 +55,38 @@ namespace AsDim.Tests
             options.Columns.Add("Name", typeof(string));
             options.Rows.Add(1L, "eins");
             options.Rows.Add(2L, "zwei");
+            options.Rows.Add(3L, "drei");
             var records = new DataTable();
             records.Columns.Add("FID", typeof(long));
+            records.Rows.Add(1L);
             records.Rows.Add(0L);
 
             foreach (bool viaBindingSource in new[] { true, false })
             {
-                records.Rows[0]["FID"] = 2L;
+                records.Rows[1]["FID"] = 3L;
                 var combo = new ObratorComboBoxXNullable();
-                var bsRecord = new BindingSource { DataSource = records };
+                var bsRecord = new BindingSource { DataSource = records, Position = 1 };
                 using (var form = Show(combo))
                 {
-                    if (viaBindingSource) combo.SetComboBoxDataSource(new BindingSource { DataSource = options }, "Name", "ID", "FID", bsRecord);
+                    if (viaBindingSource) combo.SetComboBoxDataSource(new BindingSource(options, null), "Name", "ID", "FID", bsRecord);
                     else combo.SetComboBoxDataSource(options, "Name", "ID", "FID", bsRecord);
                     Application.DoEvents();
-                    Assert.Equal(2L, combo.DataComboBox.SelectedValue);
-                    Assert.Equal("zwei", combo.DataComboBox.Text);
+                    Assert.Equal(3L, combo.DataComboBox.SelectedValue);
+                    Assert.Equal("drei", combo.DataComboBox.Text);
 
-                    combo.DataComboBox.SelectedValue = 1L;
+                    combo.DataComboBox.SelectedIndex = 1;
                     form.ValidateChildren();
-                    Assert.Equal(1L, records.Rows[0]["FID"]);
+                    Assert.Equal(2L, records.Rows[1]["FID"]);
 
                     int raised = 0;
                     combo.AfterResetButtonClicked += (s, e) => { raised++; Assert.Equal(-1, combo.DataComboBox.SelectedIndex); };
                     combo.ResetButton.PerformClick();
+                    form.ValidateChildren();
                     Assert.Equal(1, raised);
                     Assert.Equal(-1, combo.DataComboBox.SelectedIndex);
+                    Assert.Equal("", combo.DataComboBox.Text);
+                    Assert.Equal(DBNull.Value, records.Rows[1]["FID"]);
+                    Assert.Equal(1L, records.Rows[0]["FID"]);
                 }
             }
         }
