@@ -146,7 +146,7 @@ namespace AsDim
                             {
                                 text = "Polymermodifiziertes Bitumen";
                             }
-                            text += string.Format("/{0} %", layer.Vertrauensniveau_bitumen);
+                            text += string.Format("/{0} %", layer.IsVertrauensniveau_bitumenNull() ? "" : layer.Vertrauensniveau_bitumen.ToString());
                         }
                         else if (layer.Bemessungstufe == 2)
                         {
@@ -157,7 +157,7 @@ namespace AsDim
                                 {
                                     artText = "Polymermodifiziertes Bitumen";
                                 }
-                                text += string.Format("{0}/{1} %", artText, layer.Vertrauensniveau_bitumen);
+                                text += string.Format("{0}/{1} %", artText, layer.IsVertrauensniveau_bitumenNull() ? "" : layer.Vertrauensniveau_bitumen.ToString());
                             }
                             else
                             {
@@ -306,7 +306,7 @@ namespace AsDim
                                 {
                                     artText = "Polymermodifiziertes Bitumen";
                                 }
-                                text += string.Format("{0}/{1} %", artText, layer.Vertrauensniveau_bitumen);
+                                text += string.Format("{0}/{1} %", artText, layer.IsVertrauensniveau_bitumenNull() ? "" : layer.Vertrauensniveau_bitumen.ToString());
                             }
                             else
                             {
@@ -619,13 +619,15 @@ namespace AsDim
 
             DataRow newRow = newRowtable.NewRow();
 
+            bool tableAutoIncrement = newRowtable.PrimaryKey.Single().AutoIncrement;
             if (!autoIDs)
             {
-                // This changes the target table's key column itself, not just this call, so later
-                // NewRow calls on that table generate no key either.
+                // This changes the target table's key column itself; it is set back below, so that
+                // later NewRow calls on that table generate keys again.
                 newRowtable.PrimaryKey.Single().AutoIncrement = false;
             }
             bool autoIncrement = newRowtable.PrimaryKey.Single().AutoIncrement & autoIDs;
+            newRowtable.PrimaryKey.Single().AutoIncrement = tableAutoIncrement;
             long IDValue = -1;
             if (autoIncrement)
             {

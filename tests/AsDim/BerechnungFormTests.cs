@@ -96,6 +96,12 @@ namespace AsDim.Tests
         {
             WithMainForm(AsDimVersionMode.Advanced, main =>
             {
+                // The 2-axle vehicles' frequencies in the catalogue need not sum to 100: 30 and 10 are 75 % and 25 % of the class.
+                var catalogue = new FahrzeugTableAdapter();
+                AsDimDataSet.FahrzeugDataTable vehicles = catalogue.GetData();
+                vehicles.FindByID_fahrzeug(2).Haeufigkeit_gruppe = 30;
+                vehicles.FindByID_fahrzeug(3).Haeufigkeit_gruppe = 10;
+                catalogue.Update(vehicles);
                 Open(main, "btnNeu", f =>
                 {
                     Field<IntegerInput>(f, "jDTLVIntegerInput").Value = 1234;
@@ -109,8 +115,9 @@ namespace AsDim.Tests
                     Field<DoubleInput>(f, "diVerkehrReifeninnendruck").Value = 0.7;
                     Field<ComboBoxEx>(f, "comboVerkehrAchsabstand").SelectedValue = 3;
                     // Each vehicle's frequency is its share within its group times the group's share.
-                    Assert.Equal(new[] { 50.0, 28.0, 12.0, 10.0 }, Field<DataGridView>(f, "dgvFahrzeug").Rows.Cast<DataGridViewRow>()
+                    Assert.Equal(new[] { 50.0, 30.0, 10.0, 10.0 }, Field<DataGridView>(f, "dgvFahrzeug").Rows.Cast<DataGridViewRow>()
                         .Select(r => Math.Round((double)r.Cells["colHaeufigkeitgruppe"].Value, 6)));
+                    Assert.Equal(System.Drawing.Color.ForestGreen, Field<LabelX>(f, "lblSumFahrzeugDGV").ForeColor);
 
                     SelectTab(f, "tabItemStruktur");
                     var layers = Field<DataGridView>(f, "dgvSchicht");
@@ -136,8 +143,18 @@ namespace AsDim.Tests
                 Assert.Equal(12, row.GetBerechnungTemperaturRows().Length);
                 Assert.Equal(new[] { -1 + 3 * 4 / 50.0, -1 + 3 * 12 / 50.0, -1 + 3 * 26 / 50.0 },
                     new[] { january.Temperatur_deckschicht, january.Temperatur_binderschicht, january.Temperatur_tragschicht }.Select(t => Math.Round(t, 9)));
-                Assert.Equal(new[] { 50.0, 28.0, 12.0, 10.0 }, row.GetBerechnungFahrzeugRows().OrderBy(v => v.FID_fahrzeug).Select(v => Math.Round(v.Haeufigkeit_gruppe, 6)));
+                Assert.Equal(new[] { 50.0, 30.0, 10.0, 10.0 }, row.GetBerechnungFahrzeugRows().OrderBy(v => v.FID_fahrzeug).Select(v => Math.Round(v.Haeufigkeit_gruppe, 6)));
                 Assert.Equal(12, saved.BerechnungFahrzeugAchse.Count);
+
+                // A save that the database refuses (another calculation took the ID meanwhile) is shown and returns Cancel.
+                Open(main, "btnNeu", f =>
+                {
+                    var other = new AsDimDataSet();
+                    other.Berechnung.ImportRow(Field<AsDimDataSet.BerechnungRow>(f, "berechnungRow"));
+                    new BerechnungTableAdapter().Update(other.Berechnung);
+                    Assert.Contains("Fehler beim Speichern der Daten!", Assert.Single(ModalCloser.Run(() => Save(f))));
+                    Assert.Equal(DialogResult.Cancel, f.DialogResult);
+                });
             });
         }
 
@@ -324,6 +341,11 @@ namespace AsDim.Tests
                 Assert.Equal("Übersicht Verkehr (Bemessungsstufe 1)", Field<PanelEx>(f, "pnlOverviewVerkehr").Text);
                 Assert.Equal("Temperaturzone II", Field<LabelX>(f, "lblOverviewTempZone").Text);
                 Assert.Equal(13.0.ToString("F1"), Field<DataGridView>(f, "dgvOverviewSchichten")[1, 2].Value);
+                // A layer stored without a confidence level shows none.
+                SelectTab(f, "tabItemStruktur");
+                Layer(f, 2).SetVertrauensniveau_bitumenNull();
+                SelectTab(f, "tabItemBerechnung");
+                Assert.Equal("Polymermodifiziertes Bitumen/ %", Field<DataGridView>(f, "dgvOverviewSchichten")[3, 1].Value);
 
                 Field<IntegerInput>(f, "iiOverviewJDTLV").Value = 6000;
                 Field<DoubleInput>(f, "diOverviewAnteilFahrzeuggruppe2Achser").Value = 20;
@@ -375,7 +397,14 @@ namespace AsDim.Tests
                             var axles = Field<DataGridView>(d, "fahrzeugAchseDataGridViewX");
                             Assert.Equal(5, axles.Rows.Count);
                             axles["aDataGridViewTextBoxColumn", 0].Value = 0.2;
+                            // 0.7 stepped up twice is 0.9 at the four decimals shown, and with 0.1 sums to 1.
+                            var g1 = Field<DoubleInput>(d, "g1DoubleInput");
+                            g1.Value = 0.7;
+                            Call(Field<TextBox>(g1, "box"), "OnKeyDown", new KeyEventArgs(Keys.Up));
+                            Call(Field<TextBox>(g1, "box"), "OnKeyDown", new KeyEventArgs(Keys.Up));
+                            Field<DoubleInput>(d, "g2DoubleInput").Value = 0.1;
                             Field<ButtonX>(d, "btnOK").PerformClick();
+                            Assert.Equal(DialogResult.OK, d.DialogResult);
                         });
                     Assert.Single(texts);
                 });
@@ -384,6 +413,7 @@ namespace AsDim.Tests
                 AsDimDataSet.BerechnungFahrzeugRow slw = saved.Berechnung.Single().GetBerechnungFahrzeugRows().Single(v => v.FID_fahrzeug == 1);
                 Assert.Equal(3, saved.Berechnung.Single().Bemessungsstufe_verkehr);
                 Assert.Equal(new[] { 0.2, 0.25, 0.2, 0.2, 0.2 }, slw.GetBerechnungFahrzeugAchseRows().OrderBy(a => a.Nummer_achse).Select(a => a.a));
+                Assert.Equal(new[] { 0.9, 0.1 }, new[] { Math.Round(slw.g1, 4), slw.g2 });
                 var master = new AsDimDataSet();
                 new FahrzeugTableAdapter().Fill(master.Fahrzeug);
                 new FahrzeugAchseTableAdapter().Fill(master.FahrzeugAchse);

@@ -230,6 +230,10 @@ namespace AsDim.Tests
                     BasicTraffic(f, 60);
                     Refused("Die Summe der Anteile der Fahrzeuggruppen muss genau 100 % betragen!");
                     BasicTraffic(f, 70);
+                    // Shares of 100 % whose floating sum is not exactly 100 pass.
+                    Field<DoubleInput>(f, "diAnteilFahrzeuggruppe2Achser").Value = 68.6;
+                    Field<DoubleInput>(f, "diAnteilFahrzeuggruppe3Achser").Value = 8.1;
+                    Field<DoubleInput>(f, "diAnteilFahrzeuggruppe4PlusAchser").Value = 23.3;
                     Refused("Die Dicke der Schicht 1 (Deckschicht) muss größer als 0 cm sein!\r\nDie Dicke der Schicht 3 (Tragschicht) muss größer als 0 cm sein!\r\n" +
                         "Die Dicke der Schicht 5 (Ungebundene untere Tragschicht) muss größer als 0 cm sein!");
                     Heights(f, 10, 15, 30, 20, 30);
@@ -272,7 +276,7 @@ namespace AsDim.Tests
         }
 
         [Fact]
-        public void AMissingSolverGivesTheCopyErrorMessage()
+        public void AMissingSolverGivesTheCopyErrorMessageAndANoisySolverRunsToItsEnd()
         {
             string solver = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BIDIM.exe");
             File.Move(solver, solver + ".weg");
@@ -283,9 +287,27 @@ namespace AsDim.Tests
                     List<string> texts = Run(main, f => { });
                     Assert.Contains($"Fehler beim Kopieren von {solver} nach {WorkFolder}{Path.DirectorySeparatorChar}!", Assert.Single(texts));
                     Assert.Equal(0, Field<DataGridView>(main, "dgvBerechnung").Rows.Count);
+
+                    // A solver that writes more notes ("99999 ...") to its error stream than a pipe holds still runs to its end.
+                    File.WriteAllText(solver, "#!/bin/sh\nyes '99999 Hinweis' | head -c 70000 >&2\nexec mono \"" + solver + ".weg\"\n");
+                    System.Diagnostics.Process.Start("chmod", "+x " + solver).WaitForExit();
+                    using (var limit = new Timer { Interval = 30000 })
+                    {
+                        texts = Run(main, f => { }, f =>
+                        {
+                            limit.Tick += (s, e) => Field<WaitDialog>(f, "waitDialog").BGW.CancelAsync();
+                            limit.Start();
+                        });
+                    }
+                    Assert.Contains("Die Berechnung wurde erfolgreich abgeschlossen!", Assert.Single(texts));
+                    Assert.Equal(1, Field<DataGridView>(main, "dgvBerechnung").Rows.Count);
                 });
             }
-            finally { File.Move(solver + ".weg", solver); }
+            finally
+            {
+                File.Delete(solver);
+                File.Move(solver + ".weg", solver);
+            }
         }
     }
 }

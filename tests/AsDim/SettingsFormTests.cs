@@ -116,20 +116,25 @@ namespace AsDim.Tests
                 var texts = ModalCloser.Run(() => Click(Field<ButtonItem>(settings, "btnFahrzeugEdit")), handle: f =>
                 {
                     Field<TextBox>(f, "bezeichnungTextBoxX").Text = "Lkw 3 Achsen neu";
-                    Field<DoubleInput>(f, "g1DoubleInput").Value = 0.25;
-                    Field<DoubleInput>(f, "g2DoubleInput").Value = 0.75;
+                    // 0.7 stepped up twice is 0.9 at the four decimals shown, and with 0.1 sums to 1.
+                    var g1 = Field<DoubleInput>(f, "g1DoubleInput");
+                    g1.Value = 0.7;
+                    Call(Field<TextBox>(g1, "box"), "OnKeyDown", new KeyEventArgs(Keys.Up));
+                    Call(Field<TextBox>(g1, "box"), "OnKeyDown", new KeyEventArgs(Keys.Up));
+                    Field<DoubleInput>(f, "g2DoubleInput").Value = 0.1;
                     Field<DoubleInput>(f, "mu2DoubleInput").Value = 200;
                     Field<IntegerInput>(f, "iiNumAchsen").Value = 3;
                     Field<IntegerInput>(f, "iiGesamtgewichtBereichAbstand").Value = 10;
                     f.ValidateChildren();
                     Field<ButtonX>(f, "btnCalcQ").PerformClick();
                     Field<ButtonX>(f, "btnOK").PerformClick();
+                    Assert.Equal(DialogResult.OK, f.DialogResult);
                 });
                 Assert.Single(texts);
 
                 AsDimDataSet.FahrzeugRow vehicle = LoadVehicles().Fahrzeug.FindByID_fahrzeug(2);
                 Assert.Equal("Lkw 3 Achsen neu", vehicle.Bezeichnung);
-                Assert.Equal(new[] { 0.25, 0.75, 200 }, new[] { vehicle.g1, vehicle.g2, vehicle.mu2 });
+                Assert.Equal(new[] { 0.9, 0.1, 200 }, new[] { Math.Round(vehicle.g1, 4), vehicle.g2, vehicle.mu2 });
                 Assert.Equal(3, vehicle.Anzahl_achsen);
                 int[] weights = Weights(vehicle);
                 Assert.Equal(10, weights[2] - weights[1]);
@@ -137,11 +142,21 @@ namespace AsDim.Tests
                 Assert.All(vehicle.GetFahrzeugGesamtgewichtRows(), r => Assert.Equal(0.35 * r.Gesamtgewicht / 2000, r.Last1, 9));
                 Assert.All(vehicle.GetFahrzeugGesamtgewichtRows(), r => Assert.False(r.IsNull("Last3")));
 
-                // Opened again, the form shows the interval the classes were made with.
+                // Opened again, the form shows the interval the classes were made with. A loaded mean at the highest
+                // weight never brings the distribution within 0.01 of 1: the classes then run up to that weight.
                 int interval = 0;
-                ModalCloser.Run(() => Click(Field<ButtonItem>(settings, "btnFahrzeugEdit")),
-                    handle: f => { interval = Field<IntegerInput>(f, "iiGesamtgewichtBereichAbstand").Value; f.Close(); });
+                ModalCloser.Run(() => Click(Field<ButtonItem>(settings, "btnFahrzeugEdit")), handle: f =>
+                {
+                    interval = Field<IntegerInput>(f, "iiGesamtgewichtBereichAbstand").Value;
+                    Field<DoubleInput>(f, "mu2DoubleInput").Value = Properties.Settings.Default.MaxGesamtgewicht;
+                    f.ValidateChildren();
+                    Field<ButtonX>(f, "btnCalcQ").PerformClick();
+                    Field<ButtonX>(f, "btnOK").PerformClick();
+                });
                 Assert.Equal(10, interval);
+                vehicle = LoadVehicles().Fahrzeug.FindByID_fahrzeug(2);
+                Assert.Equal(Properties.Settings.Default.MaxGesamtgewicht, vehicle.Gewichtsbereich_ende);
+                Assert.Equal(1.0, vehicle.GetFahrzeugGesamtgewichtRows().Sum(r => r.q), 4);
             });
         }
 

@@ -248,11 +248,12 @@ namespace AsDim.Berechnung
             // Ermittlung der Verkehrsstufe ist eine Häufigkeit der Fahrzeuggruppen
             if ((int)comboVerkehrBemessungsstufe.SelectedValue == 1)
             {
-                // The class shares are entered in percent, so they are scaled to fractions. For
-                // example, a 60 % 2-axle share and a vehicle value of 75 give 45.
-                double a = diAnteilFahrzeuggruppe2Achser.Value / 100;
-                double b = diAnteilFahrzeuggruppe3Achser.Value / 100;
-                double c = diAnteilFahrzeuggruppe4PlusAchser.Value / 100;
+                // Each class share in percent is spread over the class by the vehicles' frequencies
+                // within it. For example, a 60 % 2-axle share and a vehicle with 30 of the class's
+                // 40 (75 %) give 45.
+                double a = diAnteilFahrzeuggruppe2Achser.Value / ds.Fahrzeug.Where(f => f.Anzahl_achsen == 2).Sum(f => f.Haeufigkeit_gruppe);
+                double b = diAnteilFahrzeuggruppe3Achser.Value / ds.Fahrzeug.Where(f => f.Anzahl_achsen == 3).Sum(f => f.Haeufigkeit_gruppe);
+                double c = diAnteilFahrzeuggruppe4PlusAchser.Value / ds.Fahrzeug.Where(f => f.Anzahl_achsen >= 4).Sum(f => f.Haeufigkeit_gruppe);
                 double d = 0;
 
                 foreach (DataGridViewRow row in dgvFahrzeug.Rows)
@@ -333,9 +334,8 @@ namespace AsDim.Berechnung
         private void SetVerkehrSumLabel(double sum, LabelX lbl)
         {
             lbl.Text = string.Format("{0:F2} %", sum);
-            // Green only on an exact 100. The grid sums are rounded first, but the percent-input
-            // sums reach this point unrounded.
-            if (sum == 100)
+            // Green only on 100 at two places; the percent-input sums reach this point unrounded.
+            if (Math.Round(sum, 2) == 100)
             {
                 lbl.ForeColor = Color.ForestGreen;
                 lbl.Font = this.fontDGVBold;

@@ -54,9 +54,9 @@ namespace AsDim.Berechnung
                 DevComponents.DotNetBar.MessageBoxEx.Show(msg, Utils.SoftwareName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
-            // At traffic level 1 the three group shares must add up to exactly 100. Level 2 checks
-            // the per-class frequencies instead.
-            if (berechnungRow.Bemessungsstufe_verkehr == 1 && berechnungRow.Anteil_Fahrzeuggruppe2Achser + berechnungRow.Anteil_Fahrzeuggruppe3Achser + berechnungRow.Anteil_Fahrzeuggruppe4PlusAchser != 100)
+            // At traffic level 1 the three group shares must add up to 100, rounded to two places
+            // like the grid sum. Level 2 checks the per-class frequencies instead.
+            if (berechnungRow.Bemessungsstufe_verkehr == 1 && Math.Round(berechnungRow.Anteil_Fahrzeuggruppe2Achser + berechnungRow.Anteil_Fahrzeuggruppe3Achser + berechnungRow.Anteil_Fahrzeuggruppe4PlusAchser, 2) != 100)
             {
                 SetError(diAnteilFahrzeuggruppe2Achser, "Die Summe der Anteile der Fahrzeuggruppen muss genau 100 % betragen!");
                 SetError(diAnteilFahrzeuggruppe3Achser, "Die Summe der Anteile der Fahrzeuggruppen muss genau 100 % betragen!");
@@ -565,11 +565,12 @@ namespace AsDim.Berechnung
             //Anteile der Fahrzeuggruppen in einzelne Fahrzeugtypen splitten
             if (berechnungRow.Bemessungsstufe_verkehr == 1)
             {
-                // Shares are percentages. With 40 % two-axle vehicles and a vehicle whose group
-                // frequency is 50, the vehicle row gets 50 * 0.4 = 20.
-                double dbPct2Achser = berechnungRow.Anteil_Fahrzeuggruppe2Achser / 100;
-                double dbPct3Achser = berechnungRow.Anteil_Fahrzeuggruppe3Achser / 100;
-                double dbPct4PlusAchser = berechnungRow.Anteil_Fahrzeuggruppe4PlusAchser / 100;
+                // Shares are percentages, spread over each class by the vehicles' frequencies within
+                // it. With 40 % two-axle vehicles and a vehicle with 50 of its class's 100, the
+                // vehicle row gets 50 * 40 / 100 = 20.
+                double dbPct2Achser = berechnungRow.Anteil_Fahrzeuggruppe2Achser / ds.Fahrzeug.Where(f => f.Anzahl_achsen == 2).Sum(f => f.Haeufigkeit_gruppe);
+                double dbPct3Achser = berechnungRow.Anteil_Fahrzeuggruppe3Achser / ds.Fahrzeug.Where(f => f.Anzahl_achsen == 3).Sum(f => f.Haeufigkeit_gruppe);
+                double dbPct4PlusAchser = berechnungRow.Anteil_Fahrzeuggruppe4PlusAchser / ds.Fahrzeug.Where(f => f.Anzahl_achsen >= 4).Sum(f => f.Haeufigkeit_gruppe);
 
                 foreach (AsDimDataSet.BerechnungFahrzeugRow bfrRow in berechnungRow.GetBerechnungFahrzeugRows())
                 {
@@ -704,6 +705,11 @@ namespace AsDim.Berechnung
             catch (Exception ex)
             {
                 MessageBoxEx.Show(this, "Fehler beim Speichern der Daten!\r\n" + ex.Message, Utils.SoftwareName, MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+
+                // The caller receives Cancel, as nothing may have been saved.
+                DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                Close();
+                return;
             }
 
             DialogResult = System.Windows.Forms.DialogResult.OK;

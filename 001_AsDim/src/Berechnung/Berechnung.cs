@@ -246,6 +246,8 @@ namespace AsDim.Berechnung
 				processBIDIM.OutputDataReceived += OutputDataReceived;
 				processBIDIM.Start();
 				processBIDIM.BeginOutputReadLine();
+				// Stderr is read while the solver runs, so that a full pipe cannot block it.
+				System.Threading.Tasks.Task<string> errorsRead = processBIDIM.StandardError.ReadToEndAsync();
 
 				// The solver is polled every 100 ms so that cancellation can kill it and remove
 				// the temp folder.
@@ -271,9 +273,8 @@ namespace AsDim.Berechnung
 						return false;
 					}
 				}
-				// Stderr is read only after exit. Output that starts with 99999 is not treated as
-				// an error.
-				string strErrors = processBIDIM.StandardError.ReadToEnd();
+				// Output that starts with 99999 is not treated as an error.
+				string strErrors = errorsRead.Result;
 				processBIDIM.Close();
 				processBIDIM.Dispose();
 				if (!string.IsNullOrEmpty(strErrors) && !strErrors.Trim().StartsWith("99999"))

@@ -70,6 +70,9 @@ namespace AsDim.Fahrzeug
 
                 // Commits the new row into the table before axle rows are attached to it.
                 fahrzeugBindingSource.EndEdit();
+                // The new row's key comes from the table's auto-increment; the axles and the lookup
+                // below use it.
+                intFahrzeugID = (int)(long)dataRowView["ID_fahrzeug"];
 
                 AddAxisRow();
                 AddAxisRow();
@@ -111,7 +114,9 @@ namespace AsDim.Fahrzeug
 
             if (openFileDialog.ShowDialog(this) == DialogResult.OK)
             {
+                System.Drawing.Image previous = iconPictureBox.Image;
                 iconPictureBox.Image = System.Drawing.Image.FromFile(openFileDialog.FileName);
+                previous?.Dispose();
                 SetPicturepoxSizeMode();
             }
         }
@@ -132,7 +137,9 @@ namespace AsDim.Fahrzeug
 
         private void btnDelIcon_Click(object sender, EventArgs e)
         {
+            System.Drawing.Image previous = iconPictureBox.Image;
             iconPictureBox.Image = null;
+            previous?.Dispose();
         }
 
         protected override bool ValidateInput()
@@ -160,7 +167,8 @@ namespace AsDim.Fahrzeug
                 }
             }
 
-            if ((g1DoubleInput.Value + g2DoubleInput.Value) != 1)
+            // Rounded to the four decimals shown, so that weights stepped with the spin buttons still sum to 1.
+            if (Math.Round(g1DoubleInput.Value + g2DoubleInput.Value, 4) != 1)
             {
                 errorProvider.SetError(g1DoubleInput, "Die Summe von g1 und g2 muss genau 1 ergeben!");
                 highlighter.SetHighlightColor(g1DoubleInput, eHighlightColor.Red);

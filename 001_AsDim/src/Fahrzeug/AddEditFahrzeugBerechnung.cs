@@ -22,11 +22,10 @@ namespace AsDim.Fahrzeug
             // Fahrzeugdaten und Bild laden
             AsDimDataSet.FahrzeugRow fahrzeugRow = this.ds.Fahrzeug.FindByID_fahrzeug(fahrzeugID);
 
-            using (MemoryStream stmByteArray = new MemoryStream(fahrzeugRow.Icon))
-            {
-                Image img = Image.FromStream(stmByteArray);
-                this.iconPictureBox.Image = img;
-            }
+            // The stream stays open: GDI+ reads the image from it for as long as the image lives.
+            MemoryStream stmByteArray = new MemoryStream(fahrzeugRow.Icon);
+            Image img = Image.FromStream(stmByteArray);
+            this.iconPictureBox.Image = img;
             this.pnlHeader.Text = fahrzeugRow.Bezeichnung;
 
             // InitializeComponent bound this source to the form's own dataset before the passed
@@ -65,9 +64,9 @@ namespace AsDim.Fahrzeug
         {
             bool success = true;
 
-            // g1 and g2 are weights that must sum to exactly 1, e.g. 0.2500 and 0.7500. Both
-            // inputs get the error because either one may be the one to change.
-            if (this.g1DoubleInput.Value + this.g2DoubleInput.Value != 1)
+            // g1 and g2 are weights that must sum to 1 at the four decimals shown, e.g. 0.2500 and
+            // 0.7500. Both inputs get the error because either one may be the one to change.
+            if (Math.Round(this.g1DoubleInput.Value + this.g2DoubleInput.Value, 4) != 1)
             {
                 errorProvider.SetError(this.g1DoubleInput, "Die Summe von g1 und g2 muss genau 1 ergeben!");
                 highlighter.SetHighlightColor(this.g1DoubleInput, DevComponents.DotNetBar.Validator.eHighlightColor.Red);

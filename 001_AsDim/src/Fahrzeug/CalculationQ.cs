@@ -42,7 +42,7 @@ namespace AsDim.Fahrzeug
             }
 
             int startGW = 0;
-            int endGW = 0;
+            int endGW = max;
             bool found = false;
             for (int i = 0; i < max; i++)
             {
@@ -61,7 +61,7 @@ namespace AsDim.Fahrzeug
                 else
                 {
                     // The range ends at the first weight where the mix comes within 0.01 of 1. If
-                    // none does, endGW stays 0, and keys start at 1.
+                    // none does, it ends at the maximum weight.
                     if (1 - nv < 0.01)
                     {
                         endGW = j;
