@@ -1087,11 +1087,11 @@ namespace GMapEnhanced
                             {
                                 GMapRouteEnhanced route = (GMapRouteEnhanced)r;
 
-                                // A visible enhanced route that is not hit-test visible stops the
-                                // search entirely, including routes in later overlays.
+                                // A visible enhanced route that is not hit-test visible is skipped;
+                                // the search goes on with the next route.
                                 if (route.HitTestVisibleEnhanced == false)
                                 {
-                                    return;
+                                    continue;
                                 }
 
                                 foreach (GMapOffsetBar bar in route.OffsetBars)

@@ -33,7 +33,7 @@ namespace AsDim.Tests
         [Fact]
         public void BarPartsAndTheirResizeHandles_RaiseEventsWithThePartUnderTheMouse()
         {
-            BarRoute(out Map map, out _, out GMapOffsetBar bar);
+            BarRoute(out Map map, out GMapOverlayEnhanced overlay, out GMapOffsetBar bar);
             GMapOffsetBarPart a = bar.Parts[0];
             var events = new List<string>();
             map.OnOffsetBarPartEnter += (b, p) => events.Add((b == bar) + " enter " + p.Text);
@@ -48,6 +48,12 @@ namespace AsDim.Tests
             Move(map, 425, 300);
             Click(map, 425, 207);
             Assert.Equal(new[] { "True enter A", "True leave A", "True enter B", "True leave B", "True click B" }, events);
+
+            // A route before it that is not hit-test visible is passed over, not the end of the search.
+            events.Clear();
+            overlay.Routes.Insert(0, new GMapRouteEnhanced(new List<GMap.NET.PointLatLng> { map.FromLocalToLatLng(100, 50), map.FromLocalToLatLng(500, 50) }, "off") { HitTestVisibleEnhanced = false });
+            Click(map, 425, 207);
+            Assert.Equal(new[] { "True click B" }, events);
 
             // Resize handles sit at the part's ends, in the middle of the band.
             events.Clear();

@@ -54,6 +54,12 @@ namespace AsDim.Tests
             bmp = Render(map);
             Assert.Equal(Color.White.ToArgb(), bmp.GetPixel(100, 100).ToArgb());
             Assert.True(Near(bmp.GetPixel(100, 300), Color.Red), "plain route still drawn");
+
+            // The same with the route lines painted under the offset bars.
+            overlay.DrawRouteInFrontOffsetBars = false;
+            bmp = Render(map);
+            Assert.Equal(Color.White.ToArgb(), bmp.GetPixel(100, 100).ToArgb());
+            Assert.True(Near(bmp.GetPixel(100, 300), Color.Red), "plain route drawn first");
         }
 
         [Fact]
