@@ -88,8 +88,11 @@ namespace GMapEnhanced
     {
       this.CircleDiameter = diam;
       this.Text = text;
-      // Font size is half the diameter; integer division turns a diameter of 9 into 4 points.
-      TextFont = new Font("Arial", (float)(diameter / 2));
+      // Font size is half the diameter; integer division turns a diameter of 9 into 4 points, and
+      // a diameter below 2 still gets 1 point, as a font needs a positive size.
+      TextFont.Dispose();
+      TextFont = new Font("Arial", (float)Math.Max(diameter / 2, 1));
+      TextBrush.Dispose();
       TextBrush = new SolidBrush(Color.Black);
       Offset = new Point(-Size.Width / 2, -Size.Height / 2);
     }
@@ -97,6 +100,7 @@ namespace GMapEnhanced
     public GMapMarkerCircle(PointLatLng p, int diam, string text, Font textFont)
         : this(p, diam, text)
     {
+      TextFont.Dispose();
       TextFont = textFont;
     }
 

@@ -206,10 +206,11 @@ namespace GMapEnhanced
         public override void Dispose()
         {
             // Only the scaled circle's pen and brush are released here; the centre pens and
-            // brushes are left to the caller.
+            // brushes are left to the caller. The zoom handler is taken off the map.
             if (!this.disposed)
             {
                 this.disposed = true;
+                map.OnMapZoomChanged -= map_OnMapZoomChanged;
                 if (ScaledCircleOuterPen != null)
                 {
                     ScaledCircleOuterPen.Dispose();

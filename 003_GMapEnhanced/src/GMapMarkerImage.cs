@@ -213,10 +213,11 @@ namespace GMapEnhanced
     private void SetNewSize()
     {
       // Two images sit side by side: the widths add together with the margin, and the height is
-      // the taller one. A 16x16 and a 24x12 image with margin 1 give 41x16.
+      // the taller one. A 16x16 and a 24x12 image with margin 1 give 41x16. One image keeps the
+      // border width on every side when the border is on.
       if (MarkerImage2 == null || !markImg2Visible)
       {
-        Size = new Size(this.imgSize.Width, this.imgSize.Height);
+        SetSizeAndOffset();
       }
       else
       {
@@ -288,6 +289,11 @@ namespace GMapEnhanced
       {
         MarkerImage2.Dispose();
         MarkerImage2 = null;
+      }
+      if (penBorder != null)
+      {
+        penBorder.Dispose();
+        penBorder = null;
       }
       base.Dispose();
     }

@@ -62,9 +62,13 @@ namespace GMapEnhanced
     public GMapMarkerRect(PointLatLng p, int w, int h, string text)
         : base(p)
     {
+      OuterPen.Dispose();
       OuterPen = new Pen(Color.Black, 1f);
+      FillBrush.Dispose();
       FillBrush = new SolidBrush(Color.White);
+      TextBrush.Dispose();
       TextBrush = new SolidBrush(Color.Black);
+      TextFont.Dispose();
       TextFont = new Font("Arial", 8f);
 
       Text = "";
@@ -73,9 +77,11 @@ namespace GMapEnhanced
       RectWidth = w;
       RectHeight = h;
       Text = text;
-      // Font size is half the height, so a 20 pixel rectangle gets 10 point text; the integer
-      // division makes a height of 1 give a size of zero.
-      TextFont = new Font("Arial", h / 2);
+      // Font size is half the height, so a 20 pixel rectangle gets 10 point text; a height below 2
+      // still gets 1 point, as a font needs a positive size.
+      TextFont.Dispose();
+      TextFont = new Font("Arial", Math.Max(h / 2, 1));
+      TextBrush.Dispose();
       TextBrush = new SolidBrush(Color.Black);
       Offset = new Point(-Size.Width / 2, -Size.Height / 2);
     }
@@ -83,6 +89,7 @@ namespace GMapEnhanced
     public GMapMarkerRect(PointLatLng p, int w, int h, string text, Font textFont)
         : this(p, w, h, text)
     {
+      TextFont.Dispose();
       TextFont = textFont;
     }
 

@@ -285,7 +285,7 @@ namespace GMapEnhanced
 
             // When this part already starts on the neighbour's last route vertex, borrowing that
             // vertex again would only add a duplicate.
-            if(addprevSegment && part.PreviousPart.EndIndex > 0 && part.LocalStartPoint == route.LocalPoints[part.PreviousPart.EndIndex])
+            if(addprevSegment && part.PreviousPart.EndIndex > -1 && part.LocalStartPoint == route.LocalPoints[part.PreviousPart.EndIndex])
                 addprevSegment = false;
 
             // A vertex borrowed from a neighbour gives the first offset segment the neighbour's

@@ -147,7 +147,7 @@ namespace GMapEnhanced
 					{
 						foreach (GMapMarker m in this.Markers)
 						{
-							if (m.ToolTip != null && m.IsVisible &&
+							if (m.ToolTip != null && m.IsVisible && !m.IsOverlapping &&
 								((m.ToolTipMode == MarkerTooltipMode.Always) ||
 								 (m.ToolTipMode == MarkerTooltipMode.OnMouseOver && m.IsMouseOver)))
 							{
@@ -207,7 +207,7 @@ namespace GMapEnhanced
 				{
 					foreach (GMapMarker m in this.Markers)
 					{
-						if (m.ToolTip != null && m.IsVisible &&
+						if (m.ToolTip != null && m.IsVisible && !m.IsOverlapping &&
 							((m.ToolTipMode == MarkerTooltipMode.Always) ||
 							 (m.ToolTipMode == MarkerTooltipMode.OnMouseOver && m.IsMouseOver)))
 						{

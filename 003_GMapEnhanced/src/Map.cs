@@ -2087,7 +2087,7 @@ namespace GMapEnhanced
                         // happen with large title-block settings on a small format.
                         if (planKopfRect.Height < r.Height && planKopfRect.Width < r.Width)
                         {
-                            g.FillRectangle(new SolidBrush(Color.FromArgb(60, Color.RoyalBlue)), planKopfRect);
+                            using (var b = new SolidBrush(Color.FromArgb(60, Color.RoyalBlue))) g.FillRectangle(b, planKopfRect);
 
                             g.DrawRectangle(SelectionPen, planKopfRect);
                             // Divides the block into `rows` bands. Only the first band line is
@@ -2100,8 +2100,9 @@ namespace GMapEnhanced
                             float fontSize = planKopfRect.Height / (float)(rows * 1.5);
                             if (fontSize < 1)
                                 fontSize = 1;
-                            // A new Font is made on each paint, and the previous one held in
-                            // plankopfPDFFont is replaced without Dispose.
+                            // A new Font is made on each paint; the previous one held in
+                            // plankopfPDFFont is disposed first.
+                            plankopfPDFFont?.Dispose();
                             plankopfPDFFont = new Font("Arial", fontSize);
                             s = new SizeF();
                             s = g.MeasureString("Plankopf", plankopfPDFFont);
@@ -2129,7 +2130,7 @@ namespace GMapEnhanced
                         if (!(legendRect.Height >= r.Height || legendRect.Width >= r.Width))
 
                         {
-                            g.FillRectangle(new SolidBrush(Color.FromArgb(60, Color.RoyalBlue)), legendRect);
+                            using (var b = new SolidBrush(Color.FromArgb(60, Color.RoyalBlue))) g.FillRectangle(b, legendRect);
 
                             g.DrawRectangle(SelectionPen, legendRect);
                             // This line separates the 1 cm scale strip from the rest of the
@@ -2141,6 +2142,7 @@ namespace GMapEnhanced
                             float fontSize = (legendRect.Height - (int)pPRms) / (float)6;
                             if (fontSize < 1)
                                 fontSize = 1;
+                            plankopfPDFFont?.Dispose();
                             plankopfPDFFont = new Font("Arial", fontSize);
                             s = new SizeF();
                             s = g.MeasureString("Legende", plankopfPDFFont);
@@ -2154,6 +2156,7 @@ namespace GMapEnhanced
 
                             // The scale label uses half the legend font size.
                             fontSize *= 0.5f;
+                            plankopfPDFFont?.Dispose();
                             plankopfPDFFont = new Font("Arial", fontSize);
                             s = new SizeF();
                             s = g.MeasureString("Maßstab", plankopfPDFFont);
