@@ -33,8 +33,8 @@ namespace TalviNo
         private class MyGridTextBoxXEditControl : GridTextBoxXEditControl
         {
             /// <summary>
-            /// A failed end of edit puts the cell back to its default editor type; after a
-            /// successful one the text box stays as the editor.
+            /// Any end of edit, failed or successful, puts the cell back to its default editor type,
+            /// so the link label shows again.
             /// </summary>
             public override bool EndEdit()
             {
@@ -43,6 +43,7 @@ namespace TalviNo
                     EditorCell.EditorType = null;
                     return false;
                 }
+                EditorCell.EditorType = null;
                 return true;
             }
 

@@ -78,7 +78,7 @@ namespace AsDim.Tests
         }
 
         [Fact]
-        public void LinkLabelEditor_KeyPressSwapsToTextEditor_EndEditKeeps_CancelAndFailedEndReset()
+        public void LinkLabelEditor_KeyPressSwapsToTextEditor_EndCancelAndFailedEndReset()
         {
             var grid = new SuperGridControl();
             var table = Table("Link", typeof(string), "Web");
@@ -96,9 +96,12 @@ namespace AsDim.Tests
                 editor.Text = "Neu";
                 Assert.True(editor.EndEdit());
                 Assert.Equal("Neu", table.Rows[0]["Link"]);
-                Assert.Equal(editor.GetType(), cell.EditorType);
-
+                // The link label is the cell's editor again, and the next key press swaps anew.
+                Assert.Null(cell.EditorType);
                 cell.BeginEdit(true, null);
+                Editor<GridLinkLabelEditControl>(grid).CancelEdit();
+
+                Call(grid, "OnKeyDown", new KeyEventArgs(Keys.A));
                 editor = Editor<GridTextBoxXEditControl>(grid);
                 editor.Text = "Alt";
                 Assert.False(editor.CancelEdit());
