@@ -23,6 +23,10 @@ namespace TalviNo
         private IContainer components = null;
         private System.Drawing.Font _subFont;
         /// <summary>
+        /// The default subscript font made in the constructor, the only one the control disposes.
+        /// </summary>
+        private System.Drawing.Font _defaultSubFont;
+        /// <summary>
         /// Text between two of these markers is drawn in the subscript font, e.g. "H#2#O".
         /// </summary>
         private char _subMark = '#';
@@ -57,6 +61,11 @@ namespace TalviNo
             get { return _subFont; }
             set
             {
+                if (_defaultSubFont != null && value != _defaultSubFont)
+                {
+                    _defaultSubFont.Dispose();
+                    _defaultSubFont = null;
+                }
                 _subFont = value;
                 Invalidate();
             }
@@ -116,7 +125,7 @@ namespace TalviNo
         public ObratorSubScriptComboBoxEx() : base()
         {
             // Set Item Font
-            _subFont = new System.Drawing.Font("Microsoft Sans Serif",
+            _subFont = _defaultSubFont = new System.Drawing.Font("Microsoft Sans Serif",
                                         7.0f,
                                         FontStyle.Regular,
                                         GraphicsUnit.Point);
@@ -151,9 +160,9 @@ namespace TalviNo
             {
                 components.Dispose();
             }
-            // The subscript font belongs to this control and is disposed here, also when a caller
-            // has assigned its own font.
-            if (_subFont != null) _subFont.Dispose();
+            // Only the default subscript font belongs to this control; a font the caller assigned
+            // stays the caller's.
+            if (_defaultSubFont != null) _defaultSubFont.Dispose();
             base.Dispose(disposing);
         }
 
