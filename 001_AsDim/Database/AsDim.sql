@@ -69,7 +69,7 @@ INSERT INTO Konstanten VALUES (1, 0.0833333333333333, 0.0833333333333333, 0.0833
     0.0833333333333333, 0.0833333333333333, 0.0833333333333333, 0.0833333333333333, 0.0833333333333333, 0.0833333333333333,
     0.0833333333333333, 0.0833333333333333, 1, 1, 1, 10, 1, 1, 1, 1);
 
--- BemessungsstufeVerkehr: the texts of the code's comments (AddEditBerechnung.3.cs); Basic offers stages 1 and 2.
+-- BemessungsstufeVerkehr: the texts of the code's comments (AddEditBerechnung.VerkehrKlima.cs); Basic offers stages 1 and 2.
 INSERT INTO BemessungsstufeVerkehr VALUES
 (1, 'Ist der Anteil der Fahrzeuggruppen', 'Die Häufigkeit jedes Fahrzeugs folgt aus dem Anteil seiner Fahrzeuggruppe (2-Achser, 3-Achser, 4+-Achser).'),
 (2, 'Manuelle Eingabe der Haeufigkeit je Fahrzeug', 'Die Häufigkeit wird für jedes Fahrzeug von Hand eingegeben.'),
