@@ -435,7 +435,7 @@ namespace AsDim.Berechnung
                     case KlimaModus.Search:
                         // Restores the map marker from the stored coordinates and remembers the
                         // zone for the search mode.
-                        markerTempzonePos.Position = new PointLatLng((double)berechnungRow.Tempzone_ort_latitude, (double)berechnungRow.Tempzone_ort_longitude);
+                        markerTempzonePos.Position = new PointLatLng(berechnungRow.Tempzone_ort_latitude, berechnungRow.Tempzone_ort_longitude);
                         markerTempzonePos.IsVisible = true;
                         tempZoneSearchID = berechnungRow.IsFID_tempzoneNull() ? 0 : berechnungRow.FID_tempzone;
                         SelectTempZone(tempZoneSearchID == 0 ? -1 : tempZoneSearchID);

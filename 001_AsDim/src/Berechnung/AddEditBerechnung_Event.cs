@@ -35,7 +35,7 @@ namespace AsDim.Berechnung
                 #region Set Berechnung KlimaModus
                 // This cast chain requires a selected combo item whose Tag is a KlimaModus,
                 // otherwise it throws.
-                switch ((KlimaModus)((ComboBoxItem)((ComboBox)this.comboKlimaModus).SelectedItem).Tag)
+                switch ((KlimaModus)((ComboBoxItem)this.comboKlimaModus.SelectedItem).Tag)
                 {
                     case KlimaModus.Search:
                         // 0 means no zone: stored as NULL, as a search without a zone does.
@@ -80,7 +80,7 @@ namespace AsDim.Berechnung
                 // the stored Temperaturmodus, not the combo, decides the overview text below.
                 if (berechnungRow["Temperaturmodus"].Equals(DBNull.Value))
                 {
-                    KlimaModus klimaMode = (KlimaModus)((ComboBoxItem)((ComboBox)this.comboKlimaModus).SelectedItem).Tag;
+                    KlimaModus klimaMode = (KlimaModus)((ComboBoxItem)this.comboKlimaModus.SelectedItem).Tag;
                     berechnungRow.Temperaturmodus = (int)klimaMode;
                 }
 

@@ -430,7 +430,7 @@ namespace AsDim.Berechnung
 				double read = Convert.ToDouble(dataReceived);
 				// The first token of each solver output line is taken as the number of finished
 				// cases. The percentage is relative to the number of case headers written.
-				double percentage = (100.0 * read) / (double)dblTotalCalcCount;
+				double percentage = (100.0 * read) / dblTotalCalcCount;
 				bgw.ReportProgress((int)percentage, string.Format("{0:0.0} % abgeschlossen...", percentage));
 			}
 		}
