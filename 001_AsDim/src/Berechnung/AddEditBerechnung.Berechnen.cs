@@ -78,7 +78,7 @@ namespace AsDim.Berechnung
             if (berechnungRow.IsFID_tempzoneNull() || berechnungRow.FID_tempzone == 0)
             {
                 //Wenn es keine Abhängigkeit zur Temperaurzone gibt, MUSS eine Temperaturzone ausgewählt werden!
-                if (berechnungRow.Temperaturmodus != 4)
+                if (berechnungRow.Temperaturmodus != (int)KlimaModus.FreeEntry)
                 {
                     bOK = false;
                 }
@@ -117,7 +117,7 @@ namespace AsDim.Berechnung
 
             // The zone check above ensures a zone ID is set whenever the mode is not 4, so
             // TempzoneRow is read only in that case.
-            if (berechnungRow.Temperaturmodus != 4)
+            if (berechnungRow.Temperaturmodus != (int)KlimaModus.FreeEntry)
             {
                 //Berechnung für definierte Temperaturzone. Hier muss die Summe der Schichtdicken limitiert werden! 
                 AsDimDataSet.TempzoneRow tempZoneRow = berechnungRow.TempzoneRow;
@@ -604,7 +604,7 @@ namespace AsDim.Berechnung
             berechnungRow.Datum = DateTime.Now;
 
             //Wenn die Tempzonen per Auswahl definiert sind, speichere auch die Koordinaten.
-            if (berechnungRow.Temperaturmodus == 1)
+            if (berechnungRow.Temperaturmodus == (int)KlimaModus.Search)
             {
                 berechnungRow.Tempzone_ort_latitude = markerTempzonePos.Position.Lat;
                 berechnungRow.Tempzone_ort_longitude = markerTempzonePos.Position.Lng;
@@ -616,7 +616,7 @@ namespace AsDim.Berechnung
                 berechnungRow.SetTempzone_ort_sucheNull();
 
                 //Wenn Mittelwert NICHT gewählt ist, auch FID_tempzone_ort auf NULL setzen
-                if (berechnungRow.Temperaturmodus == 3)
+                if (berechnungRow.Temperaturmodus == (int)KlimaModus.SelectZone)
                 {
                     berechnungRow.SetFID_tempzone_ortNull();
                 }

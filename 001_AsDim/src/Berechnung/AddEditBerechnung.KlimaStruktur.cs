@@ -22,6 +22,7 @@ using MigraDoc.DocumentObjectModel;
 using PdfSharp.Drawing;
 using Color = System.Drawing.Color;
 using Font = System.Drawing.Font;
+using static AsDim.Resources.Classes;
 
 
 namespace AsDim.Berechnung
@@ -686,7 +687,7 @@ namespace AsDim.Berechnung
                 this.vFBDoubleInput.IsInputReadOnly = true;
                 this.vFBDoubleInput.ShowUpDown = false;
             }
-            else if (id == 2)
+            else if (id == (int)HMAModus.Advanced)
             {
                 lblStrukturBitumenHeader1.Font = this.Font;
                 lblStrukturBitumenHeader2.Font = this.Font;

@@ -108,7 +108,7 @@ namespace AsDim.Berechnung
                 berechnungRow.FID_tempzone = 2;
                 berechnungRow.SetFID_tempzone_ortNull();
                 berechnungRow.Bemessungsstufe_verkehr = 1;
-                berechnungRow.Achsabstand = 2;
+                berechnungRow.Achsabstand = (int)enumAchsabstand.Mittel;
                 berechnungRow.Reifeninnendruck = 0.8;
                 berechnungRow.Zementstabilisiert = false;
                 berechnungRow.JDTLV = 0;
