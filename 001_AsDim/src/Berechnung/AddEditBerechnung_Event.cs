@@ -278,7 +278,7 @@ namespace AsDim.Berechnung
                 // Single throws unless exactly one constants row matches both the bitumen type and
                 // the confidence level. The confidence level is compared for exact double
                 // equality.
-                var drv = ds.BerechnungEModKonstanten.Single(x => x.Bitumentyp == bitTyp && x.Vertrauensniveau == vertrauensniveau);
+                var eModKonstantenRow = ds.BerechnungEModKonstanten.Single(x => x.Bitumentyp == bitTyp && x.Vertrauensniveau == vertrauensniveau);
                 for (int periode = 1; periode <= 12; periode++)
                 {
                     // Each of the periods 1 to 12 needs exactly one temperature row, otherwise
@@ -300,18 +300,18 @@ namespace AsDim.Berechnung
 
                     // r varies exponentially with layer temperature: r = r0·e^(s·T). For example,
                     // r0 = 2, s = −0.1 and T = 20 give 2·e^−2 ≈ 0.27.
-                    double r = drv.r * Math.Exp(drv.s * temperatur);
+                    double r = eModKonstantenRow.r * Math.Exp(eModKonstantenRow.s * temperatur);
 
                     // m is a weight between the two bounds in the next line: m = (b + x)^c / (d +
                     // x^c) with x = 435·r·VFB/VMA. Example: VFB 70, VMA 15, r 0.1 gives x =
                     // 70·435·0.1/15 = 203.
-                    double m = Math.Pow((drv.Parameter_b + vfb * 145 * 3 * r / vma), drv.Parameter_c) / (drv.Parameter_d + Math.Pow(vfb * 145 * 3 * r / vma, drv.Parameter_c));
+                    double m = Math.Pow((eModKonstantenRow.Parameter_b + vfb * 145 * 3 * r / vma), eModKonstantenRow.Parameter_c) / (eModKonstantenRow.Parameter_d + Math.Pow(vfb * 145 * 3 * r / vma, eModKonstantenRow.Parameter_c));
 
                     // The first term is an upper bound, (1 − VMA/100)·a + 435·r·VFB·VMA/10000,
                     // weighted by m. The second is a reciprocal sum, 1/((1 − VMA/100)/a +
                     // VMA/(435·VFB·r)), weighted by 1 − m. Both are divided by 145. With VMA 15
                     // and VFB 70, the upper bound is 0.85·a + 45.675·r.
-                    double e = m / 145 * ((1 - vma / 100) * drv.Parameter_a + 435 * r * (vfb * vma / 10000)) + (1 - m) / 145 * Math.Pow((1 - vma / 100) / drv.Parameter_a + vma / (145 * vfb * 3 * r), -1);
+                    double e = m / 145 * ((1 - vma / 100) * eModKonstantenRow.Parameter_a + 435 * r * (vfb * vma / 10000)) + (1 - m) / 145 * Math.Pow((1 - vma / 100) / eModKonstantenRow.Parameter_a + vma / (145 * vfb * 3 * r), -1);
 
                     switch (periode)
                     {
@@ -371,7 +371,7 @@ namespace AsDim.Berechnung
 
                 double vertrauensniveau = schichtRow.Vertrauensniveau_bitumen;
 
-                var drv = ds.BerechnungEModKonstanten.Single(x => x.Bitumentyp == bitTyp && x.Vertrauensniveau == vertrauensniveau);
+                var eModKonstantenRow = ds.BerechnungEModKonstanten.Single(x => x.Bitumentyp == bitTyp && x.Vertrauensniveau == vertrauensniveau);
                 for (int periode = 1; periode <= 12; periode++)
                 {
                     var bTemp = berechnungRow.GetBerechnungTemperaturRows().Single(x => x.Periode == periode);
@@ -391,12 +391,12 @@ namespace AsDim.Berechnung
 
                     double r = bitRow.r * Math.Exp(bitRow.s * temperatur);
 
-                    double m = Math.Pow((drv.Parameter_b + vfb * 145 * 3 * r / vma), drv.Parameter_c) /
-                               (drv.Parameter_d + Math.Pow(vfb * 145 * 3 * r / vma, drv.Parameter_c));
+                    double m = Math.Pow((eModKonstantenRow.Parameter_b + vfb * 145 * 3 * r / vma), eModKonstantenRow.Parameter_c) /
+                               (eModKonstantenRow.Parameter_d + Math.Pow(vfb * 145 * 3 * r / vma, eModKonstantenRow.Parameter_c));
 
-                    double e = m / 145 * (drv.Parameter_a * (1 - vma / 100) + 435 * r * (vfb * vma / 10000)) +
+                    double e = m / 145 * (eModKonstantenRow.Parameter_a * (1 - vma / 100) + 435 * r * (vfb * vma / 10000)) +
                                (1 - m) / 145 *
-                               Math.Pow((1 - vma / 100) / drv.Parameter_a + vma / (145 * vfb * 3 * r), -1);
+                               Math.Pow((1 - vma / 100) / eModKonstantenRow.Parameter_a + vma / (145 * vfb * 3 * r), -1);
 
                     switch (periode)
                     {
@@ -456,7 +456,7 @@ namespace AsDim.Berechnung
 
                 double vertrauensniveau = schichtRow.Vertrauensniveau_bitumen;
 
-                var drv = ds.BerechnungEModKonstanten.Single(x => x.Bitumentyp == bitTyp && x.Vertrauensniveau == vertrauensniveau);
+                var eModKonstantenRow = ds.BerechnungEModKonstanten.Single(x => x.Bitumentyp == bitTyp && x.Vertrauensniveau == vertrauensniveau);
                 for (int periode = 1; periode <= 12; periode++)
                 {
                     #region Bemessungsstufe 3 - actual maths for calculation
@@ -499,26 +499,26 @@ namespace AsDim.Berechnung
 
 
                     // Item 1
-                    double r = drv.r * Math.Exp(drv.s * temperatur);
+                    double r = eModKonstantenRow.r * Math.Exp(eModKonstantenRow.s * temperatur);
 
-                    double m = Math.Pow((drv.Parameter_b + vfb * 145 * 3 * r / vma), drv.Parameter_c) /
-                               (drv.Parameter_d + Math.Pow(vfb * 145 * 3 * r / vma, drv.Parameter_c));
+                    double m = Math.Pow((eModKonstantenRow.Parameter_b + vfb * 145 * 3 * r / vma), eModKonstantenRow.Parameter_c) /
+                               (eModKonstantenRow.Parameter_d + Math.Pow(vfb * 145 * 3 * r / vma, eModKonstantenRow.Parameter_c));
 
-                    double e = m / 145 * (drv.Parameter_a * (1 - vma / 100) + 435 * r * (vfb * vma / 10000)) +
-                               (1 - m) / 145 * Math.Pow((1 - vma / 100) / drv.Parameter_a + vma / (145 * vfb * 3 * r), -1);
+                    double e = m / 145 * (eModKonstantenRow.Parameter_a * (1 - vma / 100) + 435 * r * (vfb * vma / 10000)) +
+                               (1 - m) / 145 * Math.Pow((1 - vma / 100) / eModKonstantenRow.Parameter_a + vma / (145 * vfb * 3 * r), -1);
 
                     double item1 = e;
 
                     // Item2
                     temperatur = 20;
 
-                    r = drv.r * Math.Exp(drv.s * temperatur);
+                    r = eModKonstantenRow.r * Math.Exp(eModKonstantenRow.s * temperatur);
 
-                    m = Math.Pow((drv.Parameter_b + vfb * 145 * 3 * r / vma), drv.Parameter_c) /
-                               (drv.Parameter_d + Math.Pow(vfb * 145 * 3 * r / vma, drv.Parameter_c));
+                    m = Math.Pow((eModKonstantenRow.Parameter_b + vfb * 145 * 3 * r / vma), eModKonstantenRow.Parameter_c) /
+                               (eModKonstantenRow.Parameter_d + Math.Pow(vfb * 145 * 3 * r / vma, eModKonstantenRow.Parameter_c));
 
-                    e = m / 145 * (drv.Parameter_a * (1 - vma / 100) + 435 * r * (vfb * vma / 10000)) +
-                               (1 - m) / 145 * Math.Pow((1 - vma / 100) / drv.Parameter_a + vma / (145 * vfb * 3 * r), -1);
+                    e = m / 145 * (eModKonstantenRow.Parameter_a * (1 - vma / 100) + 435 * r * (vfb * vma / 10000)) +
+                               (1 - m) / 145 * Math.Pow((1 - vma / 100) / eModKonstantenRow.Parameter_a + vma / (145 * vfb * 3 * r), -1);
 
                     double item2 = e;
 
