@@ -52,8 +52,8 @@ namespace AsDim.Berechnung
                         DataRowView orteDrv = (DataRowView)tempzoneOrtBindingSource.Current;
                         if (orteDrv != null)
                         {
-                            AsDimDataSet.TempzoneOrtRow newRow = (AsDimDataSet.TempzoneOrtRow)orteDrv.Row;
-                            berechnungRow.FID_tempzone = newRow.FID_tempzone;
+                            AsDimDataSet.TempzoneOrtRow ortRow = (AsDimDataSet.TempzoneOrtRow)orteDrv.Row;
+                            berechnungRow.FID_tempzone = ortRow.FID_tempzone;
                         }
                         break;
 
@@ -62,8 +62,8 @@ namespace AsDim.Berechnung
                         DataRowView zonenDrv = (DataRowView)tempzoneBindingSource.Current;
                         if (zonenDrv != null)
                         {
-                            AsDimDataSet.TempzoneRow newRow = (AsDimDataSet.TempzoneRow)zonenDrv.Row;
-                            berechnungRow.FID_tempzone = newRow.ID_tempzone;
+                            AsDimDataSet.TempzoneRow zoneRow = (AsDimDataSet.TempzoneRow)zonenDrv.Row;
+                            berechnungRow.FID_tempzone = zoneRow.ID_tempzone;
                         }
                         berechnungRow.SetFID_tempzone_ortNull();
                         break;
