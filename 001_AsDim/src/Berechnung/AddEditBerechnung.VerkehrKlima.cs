@@ -177,11 +177,11 @@ namespace AsDim.Berechnung
             }
 
             // Each vehicle's Haeufigkeit_gruppe is turned into a percentage of its axle class. For
-            // example, two 2-axle vehicles with 30 and 10 give a = 40 and cells of 75.00 and
+            // example, two 2-axle vehicles with 30 and 10 give sum2Achser = 40 and cells of 75.00 and
             // 25.00.
-            double a = ds.Fahrzeug.Where(x => x.Anzahl_achsen == 2).Sum(x => x.Haeufigkeit_gruppe);
-            double b = ds.Fahrzeug.Where(x => x.Anzahl_achsen == 3).Sum(x => x.Haeufigkeit_gruppe);
-            double c = ds.Fahrzeug.Where(x => x.Anzahl_achsen >= 4).Sum(x => x.Haeufigkeit_gruppe);
+            double sum2Achser = ds.Fahrzeug.Where(x => x.Anzahl_achsen == 2).Sum(x => x.Haeufigkeit_gruppe);
+            double sum3Achser = ds.Fahrzeug.Where(x => x.Anzahl_achsen == 3).Sum(x => x.Haeufigkeit_gruppe);
+            double sum4PlusAchser = ds.Fahrzeug.Where(x => x.Anzahl_achsen >= 4).Sum(x => x.Haeufigkeit_gruppe);
 
             foreach (DataGridViewRow row in dgvFahrzeug.Rows)
             {
@@ -191,16 +191,16 @@ namespace AsDim.Berechnung
                 switch (bfradd.FahrzeugRow.Anzahl_achsen)
                 {
                     case 2:
-                        row.Cells[colHaeufigkeitgruppe.Name].Value = Math.Round(100 * bfradd.FahrzeugRow.Haeufigkeit_gruppe / a, 2);
+                        row.Cells[colHaeufigkeitgruppe.Name].Value = Math.Round(100 * bfradd.FahrzeugRow.Haeufigkeit_gruppe / sum2Achser, 2);
                         break;
                     case 3:
-                        row.Cells[colHaeufigkeitgruppe.Name].Value = Math.Round(100 * bfradd.FahrzeugRow.Haeufigkeit_gruppe / b, 2);
+                        row.Cells[colHaeufigkeitgruppe.Name].Value = Math.Round(100 * bfradd.FahrzeugRow.Haeufigkeit_gruppe / sum3Achser, 2);
                         break;
-                    // Only 4 and 5 axles are handled here, although c sums every vehicle with 4 or
+                    // Only 4 and 5 axles are handled here, although sum4PlusAchser sums every vehicle with 4 or
                     // more. A row with another axle count keeps its cell value.
                     case 4:
                     case 5:
-                        row.Cells[colHaeufigkeitgruppe.Name].Value = Math.Round(100 * bfradd.FahrzeugRow.Haeufigkeit_gruppe / c, 2);
+                        row.Cells[colHaeufigkeitgruppe.Name].Value = Math.Round(100 * bfradd.FahrzeugRow.Haeufigkeit_gruppe / sum4PlusAchser, 2);
                         break;
                     default:
                         break;
@@ -251,41 +251,41 @@ namespace AsDim.Berechnung
                 // Each class share in percent is spread over the class by the vehicles' frequencies
                 // within it. For example, a 60 % 2-axle share and a vehicle with 30 of the class's
                 // 40 (75 %) give 45.
-                double a = diAnteilFahrzeuggruppe2Achser.Value / ds.Fahrzeug.Where(f => f.Anzahl_achsen == 2).Sum(f => f.Haeufigkeit_gruppe);
-                double b = diAnteilFahrzeuggruppe3Achser.Value / ds.Fahrzeug.Where(f => f.Anzahl_achsen == 3).Sum(f => f.Haeufigkeit_gruppe);
-                double c = diAnteilFahrzeuggruppe4PlusAchser.Value / ds.Fahrzeug.Where(f => f.Anzahl_achsen >= 4).Sum(f => f.Haeufigkeit_gruppe);
-                double d = 0;
+                double dbPct2Achser = diAnteilFahrzeuggruppe2Achser.Value / ds.Fahrzeug.Where(f => f.Anzahl_achsen == 2).Sum(f => f.Haeufigkeit_gruppe);
+                double dbPct3Achser = diAnteilFahrzeuggruppe3Achser.Value / ds.Fahrzeug.Where(f => f.Anzahl_achsen == 3).Sum(f => f.Haeufigkeit_gruppe);
+                double dbPct4PlusAchser = diAnteilFahrzeuggruppe4PlusAchser.Value / ds.Fahrzeug.Where(f => f.Anzahl_achsen >= 4).Sum(f => f.Haeufigkeit_gruppe);
+                double sum = 0;
 
                 foreach (DataGridViewRow row in dgvFahrzeug.Rows)
                 {
-                    double x = 0;
+                    double dbHaeufigkeit = 0;
                     DataRowView rowView = (DataRowView)row.DataBoundItem;
                     AsDimDataSet.BerechnungFahrzeugRow bfradd = (AsDimDataSet.BerechnungFahrzeugRow)rowView.Row;
 
                     switch (bfradd.FahrzeugRow.Anzahl_achsen)
                     {
                         case 2:
-                            x = bfradd.FahrzeugRow.Haeufigkeit_gruppe * a;
+                            dbHaeufigkeit = bfradd.FahrzeugRow.Haeufigkeit_gruppe * dbPct2Achser;
                             break;
                         case 3:
-                            x = bfradd.FahrzeugRow.Haeufigkeit_gruppe * b;
+                            dbHaeufigkeit = bfradd.FahrzeugRow.Haeufigkeit_gruppe * dbPct3Achser;
                             break;
                         case 4:
                         case 5:
-                            x = bfradd.FahrzeugRow.Haeufigkeit_gruppe * c;
+                            dbHaeufigkeit = bfradd.FahrzeugRow.Haeufigkeit_gruppe * dbPct4PlusAchser;
                             break;
                     }
                     // Zielwert Berechnung
-                    row.Cells[colHaeufigkeitgruppe.Name].Value = x;
-                    bfradd.Haeufigkeit_gruppe = x;
+                    row.Cells[colHaeufigkeitgruppe.Name].Value = dbHaeufigkeit;
+                    bfradd.Haeufigkeit_gruppe = dbHaeufigkeit;
 
-                    d = d + x;
+                    sum = sum + dbHaeufigkeit;
                 }                
                 
                 // The total is rounded to two places so that small floating error still compares
                 // equal to 100 in the label.
-                d = Math.Round(d, 2);
-                SetVerkehrSumLabel(d, lblSumFahrzeugDGV);
+                sum = Math.Round(sum, 2);
+                SetVerkehrSumLabel(sum, lblSumFahrzeugDGV);
             }
 
             // The main and overview labels each sum their own three inputs, and the error markers
@@ -327,8 +327,8 @@ namespace AsDim.Berechnung
 
         private void SetSumPercentLabelOverview()
         {
-            double a = this.diOverviewAnteilFahrzeuggruppe2Achser.Value + this.diOverviewAnteilFahrzeuggruppe3Achser.Value + this.diOverviewAnteilFahrzeuggruppe4PlusAchser.Value;
-            SetVerkehrSumLabel(a, this.lblSumPercentOverview);
+            double sum = this.diOverviewAnteilFahrzeuggruppe2Achser.Value + this.diOverviewAnteilFahrzeuggruppe3Achser.Value + this.diOverviewAnteilFahrzeuggruppe4PlusAchser.Value;
+            SetVerkehrSumLabel(sum, this.lblSumPercentOverview);
         }
 
         private void SetVerkehrSumLabel(double sum, LabelX lbl)
