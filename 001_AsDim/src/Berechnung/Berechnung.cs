@@ -128,10 +128,10 @@ namespace AsDim.Berechnung
 				// 100, minus 0.0001 so the point lies just inside the bottom of layer 3. For
 				// example, 4 + 8 + 14 cm gives 0.2599 m. With cement stabilisation the bottom of
 				// layer 4 is used.
-				double dblPressure = (schichten[0].Schichthoehe + schichten[1].Schichthoehe + schichten[2].Schichthoehe) / 100 - 0.0001;
+				double dblTiefe = (schichten[0].Schichthoehe + schichten[1].Schichthoehe + schichten[2].Schichthoehe) / 100 - 0.0001;
 				if (berechnungRow.Zementstabilisiert)
 				{
-					dblPressure = (schichten[0].Schichthoehe + schichten[1].Schichthoehe + schichten[2].Schichthoehe + schichten[3].Schichthoehe) / 100 - 0.0001;
+					dblTiefe = (schichten[0].Schichthoehe + schichten[1].Schichthoehe + schichten[2].Schichthoehe + schichten[3].Schichthoehe) / 100 - 0.0001;
 				}
 				//berechnung von e6 um am ende den epsilon wert einsetzten zu können
 				double dbl_E6 = 0;
@@ -218,14 +218,14 @@ namespace AsDim.Berechnung
 									if (!berechnungRow.Zementstabilisiert)
 									{
 										// The leading 3 or 4 is the layer number, matching the
-										// depth chosen for dblPressure.
+										// depth chosen for dblTiefe.
 										currentValueFile.WriteLine(string.Format(System.Globalization.NumberFormatInfo.InvariantInfo, " 3  {0:0.0000E+00}  {1:0.0000E+00}  {2:0.0000E+00}  0.0000E+00",
-														x, y, dblPressure));
+														x, y, dblTiefe));
 									}
 									else
 									{
 										currentValueFile.WriteLine(string.Format(System.Globalization.NumberFormatInfo.InvariantInfo, " 4  {0:0.0000E+00}  {1:0.0000E+00}  {2:0.0000E+00}  0.0000E+00",
-														x, y, dblPressure));
+														x, y, dblTiefe));
 									}
 								}
 							}
