@@ -293,8 +293,7 @@ namespace AsDim.Berechnung
 				// three columns per axle.
 				for (int line = 3; line < lines.Length - 2; line++)
 				{
-					string _line = lines[line];
-					string[] _list = _line.Split(chrSplits, StringSplitOptions.RemoveEmptyEntries);
+					string[] _list = lines[line].Split(chrSplits, StringSplitOptions.RemoveEmptyEntries);
 					long fzgid = Convert.ToInt64(_list[0]);
 					int tempPeriode = Convert.ToInt32(_list[1]);
 					int gesamtgewicht = Convert.ToInt32(_list[2]);
@@ -445,8 +444,7 @@ namespace AsDim.Berechnung
 			foreach (AsDimDataSet.BerechnungFahrzeugRow fzg in lstSelectedFahrzeuge)
 			{
 				// Haeufigkeit_gruppe is a percentage.
-				double catemp = (fzg.Haeufigkeit_gruppe / 100.0) * fzg.Cges;
-				dbl += catemp;
+				dbl += (fzg.Haeufigkeit_gruppe / 100.0) * fzg.Cges;
 			}
 			// The allowable repetitions are the reciprocal of the total damage per vehicle. For
 			// example, 2E-7 gives 5,000,000.

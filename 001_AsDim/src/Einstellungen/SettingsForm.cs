@@ -151,8 +151,7 @@ namespace AsDim.Einstellungen
                         string value = _row.GetFahrzeugAchseRows().Length.ToString();
 
                         var cellStyle = e.GridCell.GetEffectiveStyle();
-                        TextFormatFlags _centeredFlags = TextFormatFlags.VerticalCenter;
-                        TextRenderer.DrawText(e.Graphics, value, cellStyle.Font, e.Bounds, cellStyle.TextColor, _centeredFlags);
+                        TextRenderer.DrawText(e.Graphics, value, cellStyle.Font, e.Bounds, cellStyle.TextColor, TextFormatFlags.VerticalCenter);
 
 
                         e.Cancel = true;
