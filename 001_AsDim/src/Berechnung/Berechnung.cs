@@ -440,15 +440,15 @@ namespace AsDim.Berechnung
 		internal static void CalculateBemessungsnachweis(List<AsDimDataSet.BerechnungFahrzeugRow> lstSelectedFahrzeuge, AsDimDataSet.BerechnungRow br)
 		{
 			//Anteil Schädigung pro Fahrzeug
-			double dbl = 0;
+			double dblSchaedigung = 0;
 			foreach (AsDimDataSet.BerechnungFahrzeugRow fzg in lstSelectedFahrzeuge)
 			{
 				// Haeufigkeit_gruppe is a percentage.
-				dbl += (fzg.Haeufigkeit_gruppe / 100.0) * fzg.Cges;
+				dblSchaedigung += (fzg.Haeufigkeit_gruppe / 100.0) * fzg.Cges;
 			}
 			// The allowable repetitions are the reciprocal of the total damage per vehicle. For
 			// example, 2E-7 gives 5,000,000.
-			br.N_zulaessig = Math.Round(1.0 / dbl);
+			br.N_zulaessig = Math.Round(1.0 / dblSchaedigung);
 
 			double njdll = br.JDTLV;
 			double f_v = br.Faktor_V;
