@@ -329,9 +329,9 @@ namespace AsDim.Berechnung
                     // out of both loops, so overlapping zones resolve by dictionary order.
                     foreach (KeyValuePair<long, List<GMapPolygon>> kvPair in dictKlimaMapPolys)
                     {
-                        foreach (GMapPolygon kp in kvPair.Value)
+                        foreach (GMapPolygon klimaPoly in kvPair.Value)
                         {
-                            if (GMapUtils.IsPointInsidePolygon(res, kp, false))
+                            if (GMapUtils.IsPointInsidePolygon(res, klimaPoly, false))
                             {
                                 tempZoneID = kvPair.Key;
                                 this.tempZoneSearchID = tempZoneID;
