@@ -203,10 +203,10 @@ namespace AsDim.Einstellungen
 
         private void btnFahrzeugEdit_Click(object sender, EventArgs e)
         {
-            DataRowView _fahrzeugRow = (DataRowView)fahrzeugBindingSource.Current;
-            if (_fahrzeugRow != null)
+            DataRowView rowView = (DataRowView)fahrzeugBindingSource.Current;
+            if (rowView != null)
             {
-                AsDimDataSet.FahrzeugRow fahrzeugRow = (AsDimDataSet.FahrzeugRow)_fahrzeugRow.Row;
+                AsDimDataSet.FahrzeugRow fahrzeugRow = (AsDimDataSet.FahrzeugRow)rowView.Row;
                 AddEditFahrzeug((Int32)fahrzeugRow.ID_fahrzeug);
             }
         }
