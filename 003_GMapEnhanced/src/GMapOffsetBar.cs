@@ -813,7 +813,7 @@ namespace GMapEnhanced
         private PointF GetPointOnLinesegment(float x1, float y1, float x2, float y2, double distance)
         {
             // getting the angle from Horiztonal
-            double angle = Math.Atan((float)(y2 - y1) / (x2 - x1));
+            double angle = Math.Atan((y2 - y1) / (x2 - x1));
 
             //There are 2 points in the either side of the segment lets find the positive one
             double xPos1 = x1 + distance * Math.Cos(angle);

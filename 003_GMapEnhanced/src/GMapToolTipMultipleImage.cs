@@ -141,7 +141,7 @@ namespace GMapEnhanced
                 int width = ImageSpacing + maxImgWidth + ImageSpacing + textMaxWidth + ImageSpacing;
                 // The box grows upward so its bottom edge sits on the marker's tooltip position
                 // before Offset is applied.
-                rectTooltip = new Rectangle(this.Marker.ToolTipPosition.X, this.Marker.ToolTipPosition.Y - maxHeight, (int)(width), (int)(maxHeight));
+                rectTooltip = new Rectangle(this.Marker.ToolTipPosition.X, this.Marker.ToolTipPosition.Y - maxHeight, width, maxHeight);
                 rectTooltip.Offset(Offset.X, Offset.Y);
 
                 //setup the rect of the text

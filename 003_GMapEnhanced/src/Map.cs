@@ -1917,7 +1917,7 @@ namespace GMapEnhanced
                     // width, margins included, so every cm value below scales by it. For example,
                     // a 594 px wide A4 landscape page gives 594 / 29.7 = 20 px per cm.
                     float pPRms = 0;
-                    pPRms = iWidthTotal / (float)fWidthInCmTotal;
+                    pPRms = iWidthTotal / fWidthInCmTotal;
 
                     Point coordTopLeft = new Point();
                     Point coordTopRight = new Point();
@@ -2037,8 +2037,8 @@ namespace GMapEnhanced
                     // At 20 px/cm on A4 landscape that is 594 / (26.7 / 2.539) ≈ 56 DPI.
                     SelectionResolutionInDPI = (int)(sWidth / PDFSelectionSizeInInch.Width);
 
-                    string sWidthc = Math.Round((Single)fWidthInCmTotal, 1).ToString() + "cm";
-                    string sHeightc = Math.Round((Single)fHeightInCmTotal, 1).ToString() + "cm";
+                    string sWidthc = Math.Round(fWidthInCmTotal, 1).ToString() + "cm";
+                    string sHeightc = Math.Round(fHeightInCmTotal, 1).ToString() + "cm";
 
                     s = g.MeasureString(sWidthc, pageSetupFont);
                     // Size labels are drawn only when the text fits inside the page rectangle on
