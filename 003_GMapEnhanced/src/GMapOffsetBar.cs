@@ -211,8 +211,7 @@ namespace GMapEnhanced
             // Each call creates a new Font that is handed to the part.
             Font f = new Font("Arial", 8);
 
-            var k = AddPart(start, end, fromIDx, toIdx, text, f);
-            return k;
+            return AddPart(start, end, fromIDx, toIdx, text, f);
         }
 
         /// <summary>

@@ -263,8 +263,7 @@ namespace GMapEnhanced
                     // If the current scale is −1 or the value is 0, this ratio is negative or
                     // infinite.
                     double dDenom = (GetCurrentScaleOfMap() / (double)intScaleFactor);
-                    RectLatLng tmp = new RectLatLng(SelectedArea.LocationTopLeft.Lat, SelectedArea.LocationTopLeft.Lng, SelectedArea.WidthLng / dDenom, SelectedArea.HeightLat / dDenom);
-                    SelectedArea = tmp;
+                    SelectedArea = new RectLatLng(SelectedArea.LocationTopLeft.Lat, SelectedArea.LocationTopLeft.Lng, SelectedArea.WidthLng / dDenom, SelectedArea.HeightLat / dDenom);
                 }
             }
         }
@@ -971,8 +970,7 @@ namespace GMapEnhanced
             }
 
             localpos.Offset(offset);
-            System.Drawing.Point out_localpos = new Point((int)(localpos.X + marker.Offset.X), (int)(localpos.Y + marker.Offset.Y));
-            marker.LocalPosition = out_localpos;
+            marker.LocalPosition = new Point((int)(localpos.X + marker.Offset.X), (int)(localpos.Y + marker.Offset.Y));
         }
         #endregion
 
