@@ -214,8 +214,8 @@ namespace GMapEnhanced
                 if (ShowDividerLines && i < LstImages.Count - 1)
                 {
                     // The divider sits in the middle of the spacing gap below the current row.
-                    int height = Y - ImageSpacing / 2;
-                    g.DrawLine(Stroke, rectTooltip.X, height, rectTooltip.Right, height);
+                    int dividerY = Y - ImageSpacing / 2;
+                    g.DrawLine(Stroke, rectTooltip.X, dividerY, rectTooltip.Right, dividerY);
                 }
             }
 
