@@ -391,9 +391,9 @@ namespace GMapEnhanced
                         {
                             if (item.Key < intCurrentPosition)
                             {
-                                var match = item.Key % 2 == 0; //boven
+                                var isEvenKey = item.Key % 2 == 0; //boven
 
-                                if (match != isOdd)
+                                if (isEvenKey != isOdd)
                                     offset += item.Value;
                             }
                         }
@@ -485,9 +485,9 @@ namespace GMapEnhanced
                             {
                                 if (item.Key < intCurrentPosition)
                                 {
-                                    var match = item.Key % 2 == 0; //boven
+                                    var isEvenKey = item.Key % 2 == 0; //boven
 
-                                    if (match == (intCurrentPosition % 2 == 0))
+                                    if (isEvenKey == (intCurrentPosition % 2 == 0))
                                         offset += item.Value;
                                 }
                             }
