@@ -301,7 +301,7 @@ namespace GMapEnhanced
         private Color colClusterMarkerText = Color.White;
         private int intClusterMarkerDiameter = 20;
         private Font fontClusterMarker = new Font("Arial", 8f, FontStyle.Bold);
-        private Font clusterMarkerTooltipFont = new Font("Microsoft Sans Seri", 8f);
+        private Font clusterMarkerTooltipFont = new Font("Microsoft Sans Serif", 8f);
         private bool bShowClusterMarkerTooltips = true;
 
         /// <summary>
